@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace PelvoTo
+{
+    public class AncRWD : Modbus
+    {
+        /// <summary>
+        /// Keys are 40000 plus the register address, as text: start 6 with 8 registers gives
+        /// "40006" to "40013".
+        /// </summary>
+        public Dictionary<string, ushort> wordRegs = new Dictionary<string, ushort>(124);
+        public byte[] bcdRegisters;
+        public ushort[] values;
+        private Stopwatch sw = new Stopwatch();
+        private const long SORGU_BEKLEME_SURESI = 1000;
+
+        public bool ReadDefaultSettings(ushort startAdres, byte recordCount)
+        {
+            // Clearing first is required: Add throws on a key already present, and callers read
+            // ElementAt(0), which must come from this read.
+            wordRegs.Clear(); //Çok önemliydi, unutma ama
+            values = new ushort[recordCount];
+            if (Data.tcpSettings.cnnTCP)
+            {
+                ushort transaction = 1;
+
+                // The TCP request is retried until it succeeds or SORGU_BEKLEME_SURESI (1000 ms)
+                // has passed. Reset after the loop zeroes the shared stopwatch for the next call.
+                sw.Start();
+                while (!ReadHoldingRegister(transaction, Data.tcpSettings.slaveID_tcp, startAdres, recordCount, ref values))
+                {
+                    if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
+                }
+                sw.Reset();
+            }
+            else
+            {
+                if (!SendFc3_DefaultSettings(Data.CnnSettings.slaveID, startAdres, recordCount, ref values))
+                {
+                    modbusStatus = modbusStatus;
+                    statusColor = statusColor;
+                    return false;
+                }
+            }
+
+            for (int i = 0; i < recordCount; i++) { wordRegs.Add((40000 + startAdres + i).ToString(), values[i]); }
+            modbusStatus = modbusStatus;
+            statusColor = statusColor;
+            return true;
+        }
+
+        /// <summary>
+        /// Splits each register into its high byte, then its low byte: register 0x1234 fills two
+        /// entries, 0x12 and 0x34.
+        /// </summary>
+        public bool ReadBCD(ushort startAdres, byte recordCount)
+        {
+            bcdRegisters = new byte[(recordCount * 2) + startAdres];
+            values = new ushort[recordCount];
+            int k = 0;
+
+            if (Data.tcpSettings.cnnTCP)
+            {
+                ushort transaction = 2;
+
+                sw.Start();
+                while (!ReadHoldingRegister(transaction, Data.tcpSettings.slaveID_tcp, startAdres, recordCount, ref values))
+                {
+                    if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
+                }
+                sw.Reset();
+            }
+            else
+            {
+                if (!SendFc3_DefaultSettings(Data.CnnSettings.slaveID, startAdres, recordCount, ref values))
+                {
+                    modbusStatus = modbusStatus;
+                    statusColor = statusColor;
+                    return false;
+                }
+            }
+
+            for (int i = 0; i < recordCount * 2; i += 2)
+            {
+                bcdRegisters[i] = (byte)(values[k] >> 8);
+                bcdRegisters[i + 1] = (byte)values[k];
+                k++;
+            }
+            modbusStatus = modbusStatus;
+            statusColor = statusColor;
+            return true;
+        }
+
+        public bool WriteRegisters(ushort setAdres, ushort value)
+        {
+            if (Data.tcpSettings.cnnTCP)
+            {
+                byte[] byteAdres = new byte[2];
+                // BitConverter gives host order. Reversing yields high byte first on a
+                // little-endian host, so 1111 is sent as 04 57.
+                byteAdres = BitConverter.GetBytes(value);
+                Array.Reverse(byteAdres);
+                ushort transaction = 3;
+
+                sw.Start();
+                while (!WriteSingleRegister(transaction, Data.tcpSettings.slaveID_tcp, setAdres, byteAdres))
+                {
+                    if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
+                }
+                sw.Reset();
+            }
+            else
+            {
+                // The serial path writes exactly one register with function 6.
+                if (!SendFc6(Data.CnnSettings.slaveID, setAdres, 1, value))
+                {
+                    modbusStatus = modbusStatus;
+                    statusColor = statusColor;
+                    return false;
+                }
+            }
+
+            modbusStatus = modbusStatus;
+            statusColor = statusColor;
+            return true;
+        }
+    }
+}
