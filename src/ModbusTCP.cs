@@ -20,7 +20,7 @@ namespace PelvoTo
         public event ExceptionData OnException;
 
         /// <summary>
-        /// Response timeout in milliseconds, taken when connect is called.
+        /// Response timeout in milliseconds.
         /// </summary>
         public ushort timeout = 1000;
         private Socket soket;
@@ -46,7 +46,6 @@ namespace PelvoTo
             try { s.EndConnect(ar); }
             catch (Exception) { s.Close(); throw; }
             s.NoDelay = noDelay;
-            s.ReceiveTimeout = timeout;
             s.SendTimeout = timeout;
             soket = s;
         }
@@ -113,7 +112,7 @@ namespace PelvoTo
                 byte[] baslik = Oku(7);
                 pdu = Oku(((baslik[4] << 8) | baslik[5]) - 1);
             }
-            catch (SocketException e) when (e.SocketErrorCode == SocketError.TimedOut)
+            catch (TimeoutException)
             {
                 HataBildir(id, unit, function, excExceptionTimeout);
                 return null;
@@ -143,6 +142,7 @@ namespace PelvoTo
             int okunan = 0;
             while (okunan < tampon.Length)
             {
+                if (!soket.Poll(timeout * 1000, SelectMode.SelectRead)) { throw new TimeoutException(); }
                 int n = soket.Receive(tampon, okunan, tampon.Length - okunan, SocketFlags.None);
                 if (n == 0) { throw new IOException(); }
                 okunan += n;
