@@ -1,5 +1,4 @@
-using PelvoTo.lang;
-using OzelDurumlar;
+using static PelvoTo.OzelDurumlar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

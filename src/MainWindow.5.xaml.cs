@@ -1,4 +1,4 @@
-using PelvoTo.OzelDurumlar;
+using static PelvoTo.OzelDurumlar;
 using PelvoTo.Properties;
 using System;
 using System.Collections;

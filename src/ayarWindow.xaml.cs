@@ -10,7 +10,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Resources;
-using OzelDurumlar;
+using static PelvoTo.OzelDurumlar;
 
 namespace PelvoTo
 {

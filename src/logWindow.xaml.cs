@@ -14,10 +14,9 @@ using System.Windows.Input;
 using System.Windows.Media;
 using PelvoTo;
 using PelvoTo.Properties;
-using Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using OzelDurumlar;
+using static PelvoTo.OzelDurumlar;
 
 namespace PelvoTo
 {
