@@ -887,11 +887,11 @@ namespace PelvoTo
 
             // The slider offsets (-50..50) shift only the text. The grid and outline stay in
             // place.
-            textOffset += mWin.marginLeft32;
-            textOffsetL2 += mWin.marginLeft32;
-            textOffsetL3 += mWin.marginLeft32;
-            textOffsetL4 += mWin.marginLeft32;
-            textTopPaddingInitial += mWin.marginTop32;
+            textOffset += (float)mWin.marginLeft32;
+            textOffsetL2 += (float)mWin.marginLeft32;
+            textOffsetL3 += (float)mWin.marginLeft32;
+            textOffsetL4 += (float)mWin.marginLeft32;
+            textTopPaddingInitial += (float)mWin.marginTop32;
 
             // Each page holds a 2 x 2 arrangement of blocks, j the block row and i the block
             // column, and every block is one copy of one template. Blocks are filled in template
