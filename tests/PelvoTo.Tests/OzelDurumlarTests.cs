@@ -2,6 +2,7 @@ using Xunit;
 
 namespace PelvoTo.Tests
 {
+    [Collection("OzelDurumlar")]
     public class OzelDurumlarTests
     {
         [Fact]
