@@ -27,13 +27,15 @@ namespace PelvoTo
                 ushort transaction = 1;
 
                 // The TCP request is retried until it succeeds or SORGU_BEKLEME_SURESI (1000 ms)
-                // has passed. Reset after the loop zeroes the shared stopwatch for the next call.
+                // has passed; a read that never succeeded leaves values null and returns false.
+                // Reset after the loop zeroes the shared stopwatch for the next call.
                 sw.Start();
                 while (!ReadHoldingRegister(transaction, Data.tcpSettings.slaveID_tcp, startAdres, recordCount, ref values))
                 {
                     if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
                 }
                 sw.Reset();
+                if (values == null) { return false; }
             }
             else
             {
@@ -71,6 +73,7 @@ namespace PelvoTo
                     if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
                 }
                 sw.Reset();
+                if (values == null) { return false; }
             }
             else
             {

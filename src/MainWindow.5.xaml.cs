@@ -202,8 +202,9 @@ namespace PelvoTo
         {
             if (!CloseConnection.IsEnabled) { return; }
             // SorguDurdur is repeated until the worker stops, so the link is closed only after
-            // polling has ended.
-            while (worker.IsBusy) { SorguDurdur(); }
+            // polling has ended. The dispatcher runs pending work each time, so the worker's
+            // completion, which clears IsBusy, can run on this thread.
+            while (worker.IsBusy) { SorguDurdur(); Dispatcher.Invoke(DispatcherPriority.Background, new Action(() => { })); }
             if (Data.tcpSettings.cnnTCP) { CloseCnnTCP(); }
             else { CloseCnn(); }
         }
@@ -620,7 +621,8 @@ namespace PelvoTo
                 // it.
                 rwd.connect(Data.tcpSettings.ipAdresi, Data.tcpSettings.port_tcp, true, Data.tcpSettings.cnnTimeout);
                 // The exception handler is attached only after connect succeeds, since a failed
-                // connect jumps to the catch.
+                // connect jumps to the catch. It is removed first so each connect leaves only one.
+                rwd.OnException -= modbusTCP_OnException;
                 rwd.OnException += modbusTCP_OnException;
                 Metodlar.BaglantiGorunum(true, false, this);
                 if (!worker.IsBusy) { Metodlar.SorguGorunum(false, true, this); }

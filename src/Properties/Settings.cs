@@ -815,21 +815,21 @@ namespace PelvoTo.Properties
         public string fontSize24 { get { return (string)this["fontSize24"]; } set { this["fontSize24"] = value; } }
         [UserScopedSetting, DefaultSettingValue("12")]
         public string fontSize32 { get { return (string)this["fontSize32"]; } set { this["fontSize32"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontStyle8 { get { return (string)this["fontStyle8"]; } set { this["fontStyle8"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontStyle16 { get { return (string)this["fontStyle16"]; } set { this["fontStyle16"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontStyle24 { get { return (string)this["fontStyle24"]; } set { this["fontStyle24"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontStyle32 { get { return (string)this["fontStyle32"]; } set { this["fontStyle32"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontWeight8 { get { return (string)this["fontWeight8"]; } set { this["fontWeight8"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontWeight16 { get { return (string)this["fontWeight16"]; } set { this["fontWeight16"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontWeight24 { get { return (string)this["fontWeight24"]; } set { this["fontWeight24"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Normal")]
+        [UserScopedSetting, DefaultSettingValue("Regular")]
         public string fontWeight32 { get { return (string)this["fontWeight32"]; } set { this["fontWeight32"] = value; } }
         [UserScopedSetting, DefaultSettingValue("0, 0, 0, 0")]
         public string margin8 { get { return (string)this["margin8"]; } set { this["margin8"] = value; } }

@@ -15,9 +15,9 @@ namespace AncPanel
 {
     internal class Program
     {
-        // Registers 0..24369: the settings, alarm and blink blocks and the 6080 four-register log
-        // entries that start at 50.
-        private const int TABLO_BOYUTU = 24370;
+        // Registers 0..24373: the settings, alarm and blink blocks, the 6080 four-register log
+        // entries that start at 50, and entry 6081, which the log window's wrap check reads.
+        private const int TABLO_BOYUTU = 24374;
         private static readonly ushort[] tablo = new ushort[TABLO_BOYUTU];
 
         private static int Main(string[] args)

@@ -43,7 +43,7 @@ namespace PelvoTo.Tests
                     Assert.Equal(new ushort[] { 16, 200 }, new[] { values[0], values[1] });
                     Assert.Equal(1111, values[16]);
 
-                    Assert.False(modbus.ReadHoldingRegister(1, 1, 24369, 2, ref values));
+                    Assert.False(modbus.ReadHoldingRegister(1, 1, 24373, 2, ref values));
                     Assert.Null(values);
                     Assert.Equal(new byte[] { 0x02 }, hatalar);
                     modbus.disconnect();
