@@ -106,13 +106,16 @@ namespace PelvoTo
                 byteAdres = BitConverter.GetBytes(value);
                 Array.Reverse(byteAdres);
                 ushort transaction = 3;
+                bool yazildi;
 
+                // As with the reads, a write that never succeeded within the wait returns false.
                 sw.Start();
-                while (!WriteSingleRegister(transaction, Data.tcpSettings.slaveID_tcp, setAdres, byteAdres))
+                while (!(yazildi = WriteSingleRegister(transaction, Data.tcpSettings.slaveID_tcp, setAdres, byteAdres)))
                 {
                     if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
                 }
                 sw.Reset();
+                if (!yazildi) { return false; }
             }
             else
             {

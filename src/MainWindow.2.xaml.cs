@@ -52,6 +52,10 @@ namespace PelvoTo
         /// unsignaled.
         /// </summary>
         private ManualResetEvent _pauseEvent = new ManualResetEvent(true);
+        /// <summary>
+        /// Held by the worker for one poll; SorguyuBekle waits on it before the link is used.
+        /// </summary>
+        private readonly object sorguKilidi = new object();
 
         public int[] EtiketYazMik = new int[8];
         public int[] EtiketYazMikTemp = new int[8];
@@ -134,11 +138,11 @@ namespace PelvoTo
             // placing it flush at the edge.
             this.Top = workingArea.Top + boy_baslik;
 
-            // Limit the maximum height to the work area, so on a short screen the window cannot
-            // grow past the taskbar or the screen bottom.
-            if (boy < this.MaxHeight)
+            // Limit the maximum height to the work area below that offset, so on a short screen
+            // the window cannot grow past the taskbar or the screen bottom.
+            if (boy - boy_baslik < this.MaxHeight)
             {
-                this.MaxHeight = boy;
+                this.MaxHeight = boy - boy_baslik;
             }
 
             deviceWindow.DosyaOku();

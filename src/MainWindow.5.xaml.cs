@@ -241,7 +241,7 @@ namespace PelvoTo
         }
         private void cntLogYenile_Click(object sender, RoutedEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             logWin.Owner = this;
             logWin.ShowDialog();
             if (worker.IsBusy) { _pauseEvent.Set(); }
@@ -296,7 +296,7 @@ namespace PelvoTo
         private void Settings_Click(object sender, RoutedEventArgs e)
         {
             if (!DeviceSettings.IsEnabled) { return; }
-            if (worker.IsBusy) { _pauseEvent.Reset(); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             // Sorgu durdurlursa cihazla iletişim kopar. Bunun son mesajı önliyorum. Kullanıcı bir şeyler hazırlasın.
             waitWindow w = new waitWindow(false);
             w.Owner = this;
@@ -368,7 +368,14 @@ namespace PelvoTo
                 // Zero timeout makes this a non-blocking check, so shutdown ends the loop before
                 // another poll starts.
                 if (_shutdownEvent.WaitOne(0)) { break; }
-                bool sorguDurdur = Sorgula();
+                bool sorguDurdur;
+                lock (sorguKilidi)
+                {
+                    // A pause set after the wait above holds this round too, so a command that
+                    // SorguyuBekle let through never shares the link with a poll.
+                    if (!_pauseEvent.WaitOne(0)) { continue; }
+                    sorguDurdur = Sorgula();
+                }
                 if (sorguDurdur)
                 {
                     // "e.Cancel = true;" burada işlem yapmıyor zaten.                    
@@ -463,7 +470,7 @@ namespace PelvoTo
         private void tabLoglar_GotFocus(object sender, RoutedEventArgs e)
         {
             // Mouse ile tıklanıyor
-            if (worker.IsBusy) { _pauseEvent.Reset(); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             logWin.Owner = this;
             logWin.ShowDialog();
             if (worker.IsBusy) { _pauseEvent.Set(); }
@@ -522,12 +529,20 @@ namespace PelvoTo
             // so closing the main window exits the program.
             Application.Current.Shutdown(); 
         }
+        /// <summary>
+        /// Called after the pause is set: returns once no poll is using the link. The dispatcher
+        /// runs pending work meanwhile, since a poll calls back to this thread.
+        /// </summary>
+        private void SorguyuBekle()
+        {
+            while (!Monitor.TryEnter(sorguKilidi, 10)) { Dispatcher.Invoke(DispatcherPriority.Background, new Action(() => { })); }
+            Monitor.Exit(sorguKilidi);
+        }
         private void Anc8_Horn_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Pausing only holds the worker at the top of its next round. The half-second wait
-            // leaves time for a poll already under way before the command write uses the same
-            // link.
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            // Pausing holds the worker before its next round, and SorguyuBekle waits for a poll
+            // already under way, so the command write has the link to itself.
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             // All four panel models send horn, acknowledge and reset to the same command address
             // with the same values.
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.HORN_DEGER);
@@ -535,67 +550,67 @@ namespace PelvoTo
         }
         private void Anc8_Ack_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.ACK_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc8_Del_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.DEL_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc16_Horn_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.HORN_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc16_Ack_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.ACK_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc16_Del_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.DEL_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc24_Horn_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500);  }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.HORN_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc24_Ack_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.ACK_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc24_Del_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.DEL_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc32_Horn_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.HORN_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc32_Ack_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.ACK_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }
         private void Anc32_Del_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (worker.IsBusy) { _pauseEvent.Reset(); Thread.Sleep(500); }
+            if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             rwd.WriteRegisters(Sabitler.KOMUT_ADRES, Sabitler.DEL_DEGER);
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }

@@ -175,17 +175,13 @@ namespace PelvoTo
                 // read as part of this reply.
                 sp.DiscardOutBuffer();
                 sp.DiscardInBuffer();
-                byte[] Message = new byte[6 + 2 * registers];
-                // An FC6 reply echoes address, function, register and value, plus the CRC: 8
-                // bytes.
+                // Function 6 writes one register whatever the count: address, function,
+                // register and value, plus the CRC, 8 bytes, which the reply echoes.
+                byte[] Message = new byte[8];
                 byte[] response = new byte[8];
-                Message[6] = (byte)(registers * 2);
-                for (int i = 0; i < registers; i++)
-                {
-                    // The value goes high byte first: 1111 is written as 04 57.
-                    Message[4 + 2 * i] = (byte)(value >> 8);
-                    Message[5 + 2 * i] = (byte)value;
-                }
+                // The value goes high byte first: 1111 is written as 04 57.
+                Message[4] = (byte)(value >> 8);
+                Message[5] = (byte)value;
                 BuildMesaj_WriteSettings(Adres, 6, start, registers, ref Message);
                 try
                 {
