@@ -431,7 +431,9 @@ namespace PelvoTo
         private string ExportToExcel(CultureInfo culture)
         {
             // The Interop calls below run under this thread's CurrentCulture. The caller tries
-            // again with en-US when this attempt returns an error.
+            // again with en-US when this attempt returns an error. The thread's own culture is
+            // put back when the export ends.
+            CultureInfo eskiCulture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = culture;
 
             //Culture to resource file
@@ -442,11 +444,12 @@ namespace PelvoTo
             waitHide.lblESC.Visibility = Visibility.Hidden;
             waitHide.Owner = this;
             waitHide.Show();
+            Excel.Application xlApp = null;
             try
             {
                 this.Cursor = Cursors.Wait;
 
-                Excel.Application xlApp = new Excel.Application();
+                xlApp = new Excel.Application();
                 Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
                 Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
 
@@ -486,11 +489,18 @@ namespace PelvoTo
             }
             catch (Exception excelError)
             {
+                // The hidden Excel of a failed attempt is ended, so a retry does not leave it
+                // running.
+                if (xlApp != null) { xlApp.Quit(); }
                 waitHide.Close();
                 this.Cursor = Cursors.Arrow;
                 Metodlar.StatusBarReset(mWin);
                 // A non-null return means failure. The caller checks only for null or empty.
                 return excelError.ToString();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = eskiCulture;
             }
             waitHide.Close();
             this.Cursor = Cursors.Arrow;
@@ -1025,8 +1035,20 @@ namespace PelvoTo
 
         private void workerWait_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed read ends the fetch with the same alert as a failed start.
+            if (e.Error != null)
+            {
+                alertWindow AW = new alertWindow();
+                AW.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
+                AW.BorderBrush = System.Windows.Media.Brushes.DarkRed;
+                AW.Owner = this;
+                AW.ShowDialog(); mWin.TimerStatus_Tick(null, null);
+                btnLogGetir.IsEnabled = true;
+                w.Close();
+                this.Focus();
+            }
             // On cancel, the entries read so far are still shown and the Excel button is enabled.
-            if (e.Cancelled)
+            else if (e.Cancelled)
             {
                 mWin.lvLoglar.ItemsSource = items;
                 btnLogGetir.IsEnabled = true;

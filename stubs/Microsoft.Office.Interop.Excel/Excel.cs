@@ -18,6 +18,13 @@ namespace Microsoft.Office.Interop.Excel
         /// No window exists, so 0.
         /// </summary>
         public int Hwnd { get; }
+
+        /// <summary>
+        /// No Excel process runs, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks
