@@ -231,9 +231,11 @@ namespace PelvoTo
             Properties.Settings.Default.Etiket32_127 = mWin.EtiketArray[126];
             Properties.Settings.Default.Etiket32_128 = mWin.EtiketArray[127];
 
-            // This snapshot becomes the baseline that txt_TextChanged compares against. It has to
-            // be taken after the values are stored, so that the saved text counts as unchanged.
+            // These snapshots become the baselines that txt_TextChanged and the count handler
+            // compare against. They have to be taken after the values are stored, so that the
+            // saved texts and counts read as unchanged.
             Array.Copy(mWin.EtiketArray, mWin.EtiketArrayTemp, mWin.EtiketArray.Length);
+            Array.Copy(mWin.EtiketYazMik, mWin.EtiketYazMikTemp, mWin.EtiketYazMik.Length);
 
             Properties.Settings.Default.fontFamily32 = mWin.fontFamily32;
             Properties.Settings.Default.fontSize32 = mWin.fontSize32;
@@ -359,7 +361,7 @@ namespace PelvoTo
         private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // Sadece sol tık ile sürüklenmeli
-            if (e.RightButton == MouseButtonState.Pressed)
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
                 return;
@@ -682,8 +684,9 @@ namespace PelvoTo
 
             DegisiklikVarMi();
 
-            // Every text change adds one more subscription, and the handler removes one each time
-            // it runs.
+            // Any earlier subscription is removed first, so at most one is held until the handler
+            // runs and removes it.
+            txtEtiketMiktar.IsEnabledChanged -= new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
             txtEtiketMiktar.IsEnabledChanged += new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
         }
 
@@ -818,6 +821,7 @@ namespace PelvoTo
 
             if (printDialog.ShowDialog() == true)
             {
+                pd.PrinterSettings.PrinterName = printDialog.PrintQueue.FullName;
                 pd.Print();
             }
         }
@@ -857,7 +861,7 @@ namespace PelvoTo
             // btnFont_Click, a string the converter rejects is not caught here.
             System.Drawing.Font printFont = (System.Drawing.Font)fconverter.ConvertFromString(mWin.fontFamily32 + ";" + (Convert.ToSingle(mWin.fontSize32) * cozunurlukOrani).ToString() + "pt; style=" + mWin.fontWeight32 + ", " + mWin.fontStyle32);
 
-            System.Drawing.SolidBrush textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            System.Drawing.SolidBrush textBrush = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml(mWin.fontColor32));
 
             System.Drawing.Pen outerBorder = new System.Drawing.Pen(System.Drawing.Color.Black);
             outerBorder.DashStyle = DashStyle.Dash;

@@ -166,9 +166,11 @@ namespace PelvoTo
             Properties.Settings.Default.Etiket16_63 = mWin.EtiketArray[62];
             Properties.Settings.Default.Etiket16_64 = mWin.EtiketArray[63];
 
-            // Makes the saved texts the new baseline for txt_TextChanged. Without this copy the
-            // text flag would stay set after saving.
+            // Makes the saved texts and counts the new baselines for txt_TextChanged and
+            // IntegerUpDown_ValueChanged. Without these copies the flags would stay set after
+            // saving.
             Array.Copy(mWin.EtiketArray, mWin.EtiketArrayTemp, mWin.EtiketArray.Length);
+            Array.Copy(mWin.EtiketYazMik, mWin.EtiketYazMikTemp, mWin.EtiketYazMik.Length);
 
 
             Properties.Settings.Default.fontFamily16 = mWin.fontFamily16;
@@ -299,9 +301,9 @@ namespace PelvoTo
 
         private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Right-clicks are swallowed. Any other press on the header label drags the borderless
-            // window.
-            if (e.RightButton == MouseButtonState.Pressed)
+            // Presses without the left button are swallowed. A left press on the header label
+            // drags the borderless window.
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
                 return;
@@ -568,6 +570,7 @@ namespace PelvoTo
 
             DegisiklikVarMi();
 
+            txtEtiketMiktar.IsEnabledChanged -= txtEtiketMiktar_IsEnabledChanged;
             txtEtiketMiktar.IsEnabledChanged += txtEtiketMiktar_IsEnabledChanged;
 
         }
@@ -697,7 +700,10 @@ namespace PelvoTo
             pDoc.PrintPage += new PrintPageEventHandler(pDoc_PrintPage);
 
             if (PD.ShowDialog() == true)
+            {
+                pDoc.PrinterSettings.PrinterName = PD.PrintQueue.FullName;
                 pDoc.Print();
+            }
 
         }
 
@@ -742,7 +748,7 @@ namespace PelvoTo
             // with the current culture, and btnFont_Click stores the size as a whole number.
             System.Drawing.Font drawFont = (System.Drawing.Font)tc.ConvertFromString($"{mWin.fontFamily16};{Convert.ToSingle(mWin.fontSize16) * inchValue}pt; style={mWin.fontWeight16}, {mWin.fontStyle16}");
 
-            SolidBrush drawBrush = new SolidBrush(System.Drawing.Color.Black);
+            SolidBrush drawBrush = new SolidBrush(ColorTranslator.FromHtml(mWin.fontColor16));
             Pen blackPen = new Pen(System.Drawing.Color.Black);
             blackPen.DashStyle = DashStyle.Dash;
 

@@ -167,10 +167,11 @@ namespace PelvoTo
             Settings.Default.Etiket24_95 = mWin.EtiketArray[94];
             Settings.Default.Etiket24_96 = mWin.EtiketArray[95];
 
-            // The just-saved texts become the new baseline for the comparison in txt_TextChanged.
-            // Otherwise the next text change would be measured against the old texts and turn the
-            // flag back on.
+            // The just-saved texts and counts become the new baselines for the comparisons in
+            // txt_TextChanged and the count handler. Otherwise the next change would be measured
+            // against the old values and turn the flag back on.
             Array.Copy(mWin.EtiketArray, mWin.EtiketArrayTemp, mWin.EtiketArray.Length);
+            Array.Copy(mWin.EtiketYazMik, mWin.EtiketYazMikTemp, mWin.EtiketYazMik.Length);
 
             Settings.Default.fontFamily24 = mWin.fontFamily24;
             Settings.Default.fontSize24 = mWin.fontSize24;
@@ -269,9 +270,9 @@ namespace PelvoTo
         }
         private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // DragMove needs the left button held, so a right click is marked handled and no drag
-            // starts.
-            if (e.RightButton == MouseButtonState.Pressed)
+            // DragMove needs the left button held, so any other press is marked handled and no
+            // drag starts.
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
                 return;
@@ -472,7 +473,9 @@ namespace PelvoTo
 
             DegisiklikVarMi();
 
-            // Each call adds one more subscription, and each run of the handler below removes one.
+            // Any earlier subscription is removed first, so at most one is held until the handler
+            // below runs and removes it.
+            txtEtiketMiktar.IsEnabledChanged -= new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
             txtEtiketMiktar.IsEnabledChanged += new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
         }
         private void txtEtiketMiktar_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
@@ -587,6 +590,7 @@ namespace PelvoTo
 
             if (printDlg.ShowDialog().GetValueOrDefault() == true)
             {
+                pDoc.PrinterSettings.PrinterName = printDlg.PrintQueue.FullName;
                 pDoc.Print();
             }
         }
@@ -620,7 +624,7 @@ namespace PelvoTo
             // The font is rebuilt for each page from the stored fields. scale is 1, so the stored
             // size is used as is; Convert.ToSingle reads it with the current culture.
             System.Drawing.Font drawFont = (Font)fc.ConvertFromString(mWin.fontFamily24 + ";" + (Convert.ToSingle(mWin.fontSize24) * scale).ToString() + "pt; style=" + mWin.fontWeight24 + ", " + mWin.fontStyle24);
-            System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml(mWin.fontColor24));
             Pen drawPen = new Pen(System.Drawing.Color.Black);
             drawPen.DashStyle = WinDrawing2D.DashStyle.Dash;
 

@@ -162,9 +162,10 @@ namespace PelvoTo
             Properties.Settings.Default.Etiket8_63 = mWin.EtiketArray[62];
             Properties.Settings.Default.Etiket8_64 = mWin.EtiketArray[63];
 
-            // After saving, the copy becomes the baseline that txt_TextChanged compares against.
-            // It copies the elements, so later edits do not move the baseline.
+            // After saving, the copies become the baselines that txt_TextChanged and the count
+            // handler compare against. They copy the elements, so later edits do not move them.
             Array.Copy(mWin.EtiketArray, mWin.EtiketArrayTemp, mWin.EtiketArray.Length);
+            Array.Copy(mWin.EtiketYazMik, mWin.EtiketYazMikTemp, mWin.EtiketYazMik.Length);
 
             Properties.Settings.Default.fontFamily8 = mWin.fontFamily8;
             Properties.Settings.Default.fontSize8 = mWin.fontSize8;
@@ -298,9 +299,9 @@ namespace PelvoTo
         // lblEtiketler MouseDown: pencereyi sürükleme
         private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Only a non-right button starts a drag. DragMove requires the left mouse button to be
+            // Only the left button starts a drag. DragMove requires the left mouse button to be
             // down.
-            if (e.RightButton == MouseButtonState.Pressed)
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
                 return;
@@ -512,12 +513,13 @@ namespace PelvoTo
             }
 
             DegisiklikVarMi();
+            this.txtEtiketMiktar.IsEnabledChanged -= new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
             this.txtEtiketMiktar.IsEnabledChanged += new DependencyPropertyChangedEventHandler(txtEtiketMiktar_IsEnabledChanged);
         }
 
         /// <summary>
         /// When the amount box becomes disabled, the current template's amount is set to 0. The
-        /// handler then removes one of the subscriptions added in txt_TextChanged.
+        /// handler then removes the subscription added in txt_TextChanged.
         /// </summary>
         void txtEtiketMiktar_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
@@ -637,6 +639,7 @@ namespace PelvoTo
             pDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pDoc_PrintPage);
             if (pDialog.ShowDialog() == true)
             {
+                pDoc.PrinterSettings.PrinterName = pDialog.PrintQueue.FullName;
                 pDoc.Print();
             }
         }
@@ -676,7 +679,7 @@ namespace PelvoTo
                 (Convert.ToSingle(mWin.fontSize8) * printFontSize).ToString() + "pt; style=" +
                 mWin.fontWeight8 + ", " +
                 mWin.fontStyle8);
-            System.Drawing.SolidBrush sBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            System.Drawing.SolidBrush sBrush = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml(mWin.fontColor8));
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
