@@ -905,9 +905,9 @@ namespace PelvoTo
 
         private void lbllog_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // DragMove works only while the left button is down, and a right press is marked
+            // DragMove works only while the left button is down, and any other press is marked
             // handled instead. The window has no title bar, so this label is the drag handle.
-            if (e.RightButton == MouseButtonState.Pressed)
+            if (e.LeftButton != MouseButtonState.Pressed)
                 e.Handled = true;
             else
                 this.DragMove();
