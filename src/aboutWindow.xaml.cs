@@ -53,9 +53,9 @@ namespace PelvoTo
         }
         private void lblAbout_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // DragMove throws unless the left button is down, so a right click is swallowed
+            // DragMove throws unless the left button is down, so any other button is swallowed
             // instead.
-            if (e.RightButton == MouseButtonState.Pressed)
+            if (e.LeftButton != MouseButtonState.Pressed)
             { e.Handled = true; }
             else this.DragMove();
         }

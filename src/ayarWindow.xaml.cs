@@ -53,6 +53,8 @@ namespace PelvoTo
             rm = new ResourceManager("PelvoTo.lang." + ci.TwoLetterISOLanguageName, asm);
             TimerSistemSaati.Tick += new EventHandler(TimerSistemSaati_Tick);
             TimerSistemSaati.Interval = TimeSpan.FromMilliseconds(1000);
+            // Closing with the system-clock box still checked must not leave the timer ticking.
+            Closed += (s, a) => TimerSistemSaati.Stop();
             lblAyarlar.Content = rm.GetString("lblAyarlar", ci);
             btnKaydet.Content = rm.GetString("btnSave", ci);
             btnCancel.Content = rm.GetString("btnCancel", ci);
@@ -103,6 +105,8 @@ namespace PelvoTo
                 // succeed.
                 if (WriteRegisters())
                 {
+                    // Stays true only while every port register write below is accepted.
+                    bool kaydedildi = true;
                     if (Data.tcpSettings.cnnTCP)
                     {
                         // Over TCP, one port setting goes per save: a changed slave ID takes this
@@ -125,18 +129,21 @@ namespace PelvoTo
                                     mWin.CloseCnnTCP();
                                     mWin.OpenCnnTCP(false, false);
                                 }
+                                else { kaydedildi = false; }
                                 mWin.PortDurumuGoster();
                                 waitWin.Close();
-                                Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin);
+                                if (kaydedildi) { Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin); }
+                                else { Metodlar.AlertGoster(rm.GetString("msgSaveError", ci), Brushes.DarkRed, this); }
                                 this.Focus();   
                             }
                             else
                             {
                                 // Declining still writes the ID to the device but keeps the stored
                                 // settings and the open connection unchanged.
-                                mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value);
+                                if (!mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value)) { kaydedildi = false; }
                                 waitWin.Close();
-                                Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin);
+                                if (kaydedildi) { Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin); }
+                                else { Metodlar.AlertGoster(rm.GetString("msgSaveError", ci), Brushes.DarkRed, this); }
                                 this.Focus();
                             }
                         }
@@ -150,7 +157,9 @@ namespace PelvoTo
                                     mWin.CloseCnnTCP();
                                     mWin.OpenCnnTCP(false,false);
                                 }
+                            else { kaydedildi = false; }
                             waitWin.Close();
+                            if (!kaydedildi) { Metodlar.AlertGoster(rm.GetString("msgSaveError", ci), Brushes.DarkRed, this); }
                         }
                         else
                         {
@@ -180,6 +189,7 @@ namespace PelvoTo
                                         mWin.CloseCnn();
                                         mWin.OpenCnn(false);
                                     }
+                                    else { kaydedildi = false; }
                                 }
                                 // Blocks the UI thread longer at lower rates: index 7 (57600)
                                 // waits 0 ms, index 3 (9600) 2000 ms, index 0 (1200) 3500 ms.
@@ -193,6 +203,7 @@ namespace PelvoTo
                                         mWin.CloseCnn();
                                         mWin.OpenCnn(false);
                                     }
+                                    else { kaydedildi = false; }
                                 }
                                 mWin.PortDurumuGoster();
                             }
@@ -200,11 +211,11 @@ namespace PelvoTo
                             {
                                 // Declining writes both registers to the device without updating
                                 // stored settings or reopening the port.
-                                mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value);
-                                mWin.rwd.WriteRegisters(Sabitler.BAUDRATE_ADRES, Convert.ToUInt16(cmbBaudRate.SelectedValue));
+                                if (!mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value)) { kaydedildi = false; }
+                                if (!mWin.rwd.WriteRegisters(Sabitler.BAUDRATE_ADRES, Convert.ToUInt16(cmbBaudRate.SelectedValue))) { kaydedildi = false; }
                                 Thread.Sleep(500 * (7 - cmbBaudRate.SelectedIndex));
                                 waitWin.Close();
-                                Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin);
+                                if (kaydedildi) { Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin); }
                                 this.Focus();
                             }
                         }
@@ -212,12 +223,13 @@ namespace PelvoTo
                         {
                             // No port change: both registers are rewritten with their current
                             // values.
-                            mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value);
-                            mWin.rwd.WriteRegisters(Sabitler.BAUDRATE_ADRES, Convert.ToUInt16(cmbBaudRate.SelectedValue));
+                            if (!mWin.rwd.WriteRegisters(Sabitler.KOLEID_ADRES, (UInt16)numSlaveID.Value)) { kaydedildi = false; }
+                            if (!mWin.rwd.WriteRegisters(Sabitler.BAUDRATE_ADRES, Convert.ToUInt16(cmbBaudRate.SelectedValue))) { kaydedildi = false; }
                             Thread.Sleep(500 * (7 - cmbBaudRate.SelectedIndex));
                         }                        
                         waitWin.Close();
-                        Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin);
+                        if (kaydedildi) { Metodlar.StatusBarAlert(rm.GetString("msgSaveSuccess", ci), Brushes.DarkGreen, Brushes.LightGreen, mWin); }
+                        else { Metodlar.AlertGoster(rm.GetString("msgSaveError", ci), Brushes.DarkRed, this); }
                         this.Focus(); 
                     }                    
                 }
@@ -254,7 +266,7 @@ namespace PelvoTo
         private void lblAyarlar_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // DragMove throws unless the left button is down.
-            if (e.RightButton == MouseButtonState.Pressed) { e.Handled = true; }
+            if (e.LeftButton != MouseButtonState.Pressed) { e.Handled = true; }
             else this.DragMove();
         }
         private void btnExit_Click(object sender, RoutedEventArgs e) { Close(); }
@@ -264,14 +276,15 @@ namespace PelvoTo
         }
         private void TimerSistemSaati_Tick(object sender, EventArgs e)
         {
-            // DateTime.Now is read six times, so at a boundary the fields can mix two moments,
-            // e.g. seconds from 23:59:59 and the hour from midnight.
-            numSaniye.Value = DateTime.Now.Second;
-            numDakika.Value = DateTime.Now.Minute;
-            numSaat.Value = DateTime.Now.Hour;
-            numGun.Value = DateTime.Now.Day;
-            numAy.Value = DateTime.Now.Month;
-            numYil.Value = DateTime.Now.Year;
+            // DateTime.Now is read once, so all six fields come from the same moment even at a
+            // minute, hour or day boundary.
+            DateTime simdi = DateTime.Now;
+            numSaniye.Value = simdi.Second;
+            numDakika.Value = simdi.Minute;
+            numSaat.Value = simdi.Hour;
+            numGun.Value = simdi.Day;
+            numAy.Value = simdi.Month;
+            numYil.Value = simdi.Year;
         }
         private void chkSistemSaati_Checked(object sender, RoutedEventArgs e)
         {

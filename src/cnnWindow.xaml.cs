@@ -162,6 +162,8 @@ namespace PelvoTo
         {
             if (e.Key == Key.Escape)
             {
+                // Like Exit, this puts the mode that radioChecked wrote into Data back first.
+                ResetData();
                 this.Close();
             }
         }
@@ -214,6 +216,9 @@ namespace PelvoTo
             w.BorderBrush = Brushes.DarkRed;
             w.Show();
 
+            // A scan that finds nothing must not leave the previous scan's result behind.
+            tempBaudRate = 0;
+            tempSlaveID = 0;
             workerWait = new BackgroundWorker();
             workerWait.WorkerSupportsCancellation = true;
             workerWait.WorkerReportsProgress = true;
@@ -836,9 +841,9 @@ namespace PelvoTo
             if (!e.Cancelled)
             {
                 w.Close();
-                // Both fields start at zero and are only set on success, so a nonzero pair means a
-                // device was found. Setting the slider and the number fires their change handlers,
-                // which enable Save when the values differ from Data.
+                // Both fields are zeroed before each scan and are only set on success, so a nonzero
+                // pair means a device was found. Setting the slider and the number fires their
+                // change handlers, which enable Save when the values differ from Data.
                 if (tempBaudRate > 0 && tempSlaveID > 0)
                 {
                     SlBaudRate.Value = Metodlar.baudRateToIndeks(tempBaudRate);

@@ -51,20 +51,25 @@ namespace PelvoTo
             this.btnExit.Content = rm.GetString("btnExit", ci);
             this.btnCnnType.Content = rm.GetString("btnCnnType", ci);
 
-            // With no stored model the list stays empty, and Exit then shuts the application down.
+            // With no stored model nothing is selected, and Exit then shuts the application down.
+            // MainWindow.ModelAyarla fills the list before showing, the Device Model menu does not.
             if (!string.IsNullOrEmpty(Data.CnnSettings.deviceModel))
             {
                 ModelDoldur(ci, rm);
                 FillDataModel();
                 this.ImageDevice.Source = new BitmapImage(new Uri(@"/PelvoTo;component/images/model/"+ Data.CnnSettings.deviceModel+".jpg", UriKind.Relative));
             }
+            else if (lstModel.Items.Count == 0)
+            {
+                ModelDoldur(ci, rm);
+            }
         }
 
         // Pencere TitleBar Taşıma
         private void lblDeviceModel_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Right Klik Engellendi
-            if (e.RightButton == MouseButtonState.Pressed)
+            // Sol Klik Dışındakiler Engellendi
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
             }

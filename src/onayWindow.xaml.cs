@@ -64,11 +64,11 @@ namespace PelvoTo
 
         private void lblOnayTitle_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Right Klik Engellendi
-            if (e.RightButton == MouseButtonState.Pressed)
+            // Sol Klik Dışındakiler Engellendi
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
-                // DragMove only works while the left button is down, so right clicks are swallowed
-                // instead.
+                // DragMove only works while the left button is down, so other buttons are
+                // swallowed instead.
                 e.Handled = true;
             }
             else
