@@ -37,8 +37,8 @@ namespace PelvoTo
 
         private void lblAlertTitle_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // DragMove throws unless the left button is down, so a right click is swallowed.
-            if (e.RightButton == MouseButtonState.Pressed)
+            // DragMove throws unless the left button is down, so any other press is swallowed.
+            if (e.LeftButton != MouseButtonState.Pressed)
             {
                 e.Handled = true;
             }

@@ -43,7 +43,7 @@ namespace PelvoTo
         }
         private void lblSorgu_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (e.RightButton == MouseButtonState.Pressed) { e.Handled = true; }
+            if (e.LeftButton != MouseButtonState.Pressed) { e.Handled = true; }
             else { this.DragMove(); }
         }
     }
