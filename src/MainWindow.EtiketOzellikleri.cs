@@ -1,12 +1,7 @@
-#pragma warning disable 1591
-
-namespace PelvoTo {
-    
-    
-    /// <summary>
-    /// MainWindow
-    /// </summary>
-    public partial class MainWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+namespace PelvoTo
+{
+    public partial class MainWindow : System.Windows.Window
+    {
         private System.Xml.XmlNodeList xnList;
         private System.Globalization.CultureInfo ci;
         private System.Resources.ResourceManager rm;
