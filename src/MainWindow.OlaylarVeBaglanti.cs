@@ -682,16 +682,16 @@ namespace PelvoTo
                 case 0x0A:
                     exc += rm.GetString("excGatePathUnavailable", ci);
                     break;
-                case 0xFD: // 253 ... Modbus data...
+                case ModbusTCP.excExceptionNotConnected: // 253 ... Modbus data...
                     exc += rm.GetString("excExceptionNotConnected", ci);
                     break;
-                case 0xFE: // 254
+                case ModbusTCP.excExceptionConnectionLost: // 254
                     exc += rm.GetString("excExceptionConnectionLost", ci);
                     break;
-                case 0xFF: // 255
+                case ModbusTCP.excExceptionTimeout: // 255
                     exc += rm.GetString("excExceptionTimeout", ci);
                     break;
-                case 0x14: // Son addressteki sadece byte high okunabiliyor. 1 gelmesi gereken yerde 1 tane geliyor
+                case ModbusTCP.excInsufficientBytesReceived: // Son addressteki sadece byte high okunabiliyor. 1 gelmesi gereken yerde 1 tane geliyor
                     exc += rm.GetString("excInsufficientBytesReceived", ci);
                     break;
                 // Biçimi farklı ama CPD16 ile ilgili mesajlar ---------------
