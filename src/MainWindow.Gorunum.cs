@@ -238,10 +238,10 @@ namespace PelvoTo
 
             // The log list headers are set on every call, whatever lv is, so they always follow
             // the latest culture.
-            GridView gridView1 = (GridView)lvLoglar.View;
-            gridView1.Columns[0].Header = rm.GetString("logKolon1", ci);
-            gridView1.Columns[1].Header = rm.GetString("logKolon2", ci);
-            gridView1.Columns[2].Header = rm.GetString("logKolon3", ci);
+            GridView grdvLoglar = (GridView)lvLoglar.View;
+            grdvLoglar.Columns[0].Header = rm.GetString("logKolon1", ci);
+            grdvLoglar.Columns[1].Header = rm.GetString("logKolon2", ci);
+            grdvLoglar.Columns[2].Header = rm.GetString("logKolon3", ci);
         }
 
         /// <summary>
@@ -256,9 +256,9 @@ namespace PelvoTo
             // 1920 wide and a window 800 wide move Left by 960 - 600 = 360.
             if (string.IsNullOrEmpty(Data.CnnSettings.deviceModel))
             {
-                Rect mySizes = SystemParameters.WorkArea;
+                Rect workingArea = SystemParameters.WorkArea;
 
-                this.Left -= mySizes.Width / 2 - this.Width / 4 * 3;
+                this.Left -= workingArea.Width / 2 - this.Width / 4 * 3;
 
                 deviceWindow dw = new deviceWindow();
                 dw.Owner = this;
