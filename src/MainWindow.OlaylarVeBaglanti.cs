@@ -93,7 +93,6 @@ namespace PelvoTo
             int rowIndex = 0;
             //--------------- Refresh
             var ci = Thread.CurrentThread.CurrentUICulture;
-            string message = string.Empty;
             //---------------
             foreach (Hucre h in lv.Items)
             {
