@@ -8,7 +8,7 @@ namespace PelvoTo
 {
     public partial class MainWindow : System.Windows.Window
     {
-        #region BoÃ§ Plakalar
+        #region Boç Plakalar
         /// <summary>
         /// Fills the working label fields for the model named in Data.CnnSettings.deviceModel from
         /// the saved application settings. It only reads settings and never writes or saves them.
