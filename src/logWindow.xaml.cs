@@ -394,11 +394,11 @@ namespace PelvoTo
             }
             catch (Exception)
             {
-                alertWindow AW = new alertWindow();
-                AW.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
-                AW.BorderBrush = System.Windows.Media.Brushes.DarkRed;
-                AW.Owner = this;
-                AW.ShowDialog(); mWin.TimerStatus_Tick(null, null);
+                alertWindow alert = new alertWindow();
+                alert.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
+                alert.BorderBrush = System.Windows.Media.Brushes.DarkRed;
+                alert.Owner = this;
+                alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 this.Cursor = Cursors.Arrow;
                 btnLogGetir.IsEnabled = true;
                 w.Close();
@@ -1038,11 +1038,11 @@ namespace PelvoTo
             // A failed read ends the fetch with the same alert as a failed start.
             if (e.Error != null)
             {
-                alertWindow AW = new alertWindow();
-                AW.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
-                AW.BorderBrush = System.Windows.Media.Brushes.DarkRed;
-                AW.Owner = this;
-                AW.ShowDialog(); mWin.TimerStatus_Tick(null, null);
+                alertWindow alert = new alertWindow();
+                alert.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
+                alert.BorderBrush = System.Windows.Media.Brushes.DarkRed;
+                alert.Owner = this;
+                alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 btnLogGetir.IsEnabled = true;
                 w.Close();
                 this.Focus();
