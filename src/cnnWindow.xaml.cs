@@ -22,7 +22,7 @@ namespace PelvoTo
         System.Reflection.Assembly asm = System.Reflection.Assembly.Load("PelvoTo");
         CultureInfo ci;
         ResourceManager rm;
-        waitWindow w;
+        waitWindow waitWin;
         public BackgroundWorker workerWait;
         /// <summary>
         /// These are written by the worker thread when a device answers and read in
@@ -205,16 +205,16 @@ namespace PelvoTo
             // The button stays disabled until RunWorkerCompleted enables it again, so only one
             // scan runs at a time.
             btnOtomatik.IsEnabled = false;
-            w = new waitWindow(false);
-            w.Owner = this;
+            waitWin = new waitWindow(false);
+            waitWin.Owner = this;
             // The scan reports one step per address tried, which is at most 7 baud rates × 247
             // addresses = 1729 steps.
-            w.progWait.Maximum = 1736;
-            w.progWait.Value = 0;
-            w.progWait.Visibility = Visibility.Visible;
-            w.lblESC.Visibility = Visibility.Visible;
-            w.BorderBrush = Brushes.DarkRed;
-            w.Show();
+            waitWin.progWait.Maximum = 1736;
+            waitWin.progWait.Value = 0;
+            waitWin.progWait.Visibility = Visibility.Visible;
+            waitWin.lblESC.Visibility = Visibility.Visible;
+            waitWin.BorderBrush = Brushes.DarkRed;
+            waitWin.Show();
 
             // A scan that finds nothing must not leave the previous scan's result behind.
             tempBaudRate = 0;
@@ -832,7 +832,7 @@ namespace PelvoTo
         {
             // ProgressPercentage carries the raw step count rather than a percentage, so it goes
             // straight into the bar's 0–1736 range.
-            w.progWait.Value = e.ProgressPercentage;
+            waitWin.progWait.Value = e.ProgressPercentage;
         }
 
         private void workerWait_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -840,7 +840,7 @@ namespace PelvoTo
             btnOtomatik.IsEnabled = true;
             if (!e.Cancelled)
             {
-                w.Close();
+                waitWin.Close();
                 // Both fields are zeroed before each scan and are only set on success, so a nonzero
                 // pair means a device was found. Setting the slider and the number fires their
                 // change handlers, which enable Save when the values differ from Data.

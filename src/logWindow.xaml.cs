@@ -74,7 +74,7 @@ namespace PelvoTo
         #endregion
 
         MainWindow mWin = null;
-        waitWindow w = null;
+        waitWindow waitWin = null;
 
         CultureInfo ci;
         ResourceManager rm;
@@ -167,9 +167,9 @@ namespace PelvoTo
 
             btnLogGetir.IsEnabled = false;
             // Created before the try so that the catch can close it.
-            w = new waitWindow(true);
-            w.Owner = this;
-            w.Show();
+            waitWin = new waitWindow(true);
+            waitWin.Owner = this;
+            waitWin.Show();
 
             try
             {
@@ -221,7 +221,7 @@ namespace PelvoTo
                             bitis1 = 0;
                             baslangic2 = LOG_MAKS_KAYIT_NO;
                             bitis2 = logIndeks;
-                            w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                            waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                             // siraNo starts at the loop's first index and moves with it, so each
                             // row's No is its memory index.
                             siraNo1 = baslangic1;
@@ -235,7 +235,7 @@ namespace PelvoTo
                             // once, so only one pass runs.
                             baslangic2 = 0;
                             bitis2 = 0;
-                            w.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = (double)logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -252,7 +252,7 @@ namespace PelvoTo
                             // 1..logIndeks. Entries from logIndeks + 1 up to the block start are
                             // not read.
                             bitis2 = logIndeks + 1;
-                            w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                            waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -262,7 +262,7 @@ namespace PelvoTo
                             bitis1 = logIndeks;
                             baslangic2 = 0;
                             bitis2 = 0;
-                            w.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = (double)logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -287,7 +287,7 @@ namespace PelvoTo
                                 // memory. For example, logIndeks 100 and amount 150 give 100..1,
                                 // then 6080 down to 6031 (exclusive), which is 50 more entries.
                                 bitis2 = LOG_MAKS_KAYIT_NO - ((Int32)belirtilenMiktar - logIndeks);
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -298,7 +298,7 @@ namespace PelvoTo
                                 bitis1 = logIndeks - (Int32)belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -313,7 +313,7 @@ namespace PelvoTo
                                 bitis2 = 0;
                                 // Without a wrap there are only logIndeks entries, so a larger
                                 // amount is cut to that.
-                                w.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = (double)logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -323,7 +323,7 @@ namespace PelvoTo
                                 bitis1 = logIndeks - (Int32)belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -341,7 +341,7 @@ namespace PelvoTo
                                 bitis1 = LOG_MAKS_KAYIT_NO;
                                 baslangic2 = 1;
                                 bitis2 = logIndeks +1;
-                                w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                                waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -353,7 +353,7 @@ namespace PelvoTo
                                 bitis1 = TavanIndeks(logIndeks) - 1 + (Int32)belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -366,7 +366,7 @@ namespace PelvoTo
                                 bitis1 = logIndeks;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = (double)logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -376,7 +376,7 @@ namespace PelvoTo
                                 bitis1 = (Int32)belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -401,7 +401,7 @@ namespace PelvoTo
                 alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 this.Cursor = Cursors.Arrow;
                 btnLogGetir.IsEnabled = true;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
         }
@@ -1030,7 +1030,7 @@ namespace PelvoTo
         {
             // The value is the count of entries read so far, not a percentage. Maximum was set to
             // the expected count.
-            w.progWait.Value = e.ProgressPercentage;
+            waitWin.progWait.Value = e.ProgressPercentage;
         }
 
         private void workerWait_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1044,7 +1044,7 @@ namespace PelvoTo
                 alert.Owner = this;
                 alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 btnLogGetir.IsEnabled = true;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
             // On cancel, the entries read so far are still shown and the Excel button is enabled.
@@ -1062,7 +1062,7 @@ namespace PelvoTo
                 btnLogGetir.IsEnabled = true;
                 btnExcelAktar.IsEnabled = true;
                 mWin.statusMain.Background = System.Windows.Media.Brushes.Snow;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
         }
