@@ -78,7 +78,7 @@ namespace PelvoTo
         {
             onayWin = new onayWindow();
             onayWin.lblOnayMessage.Text = rm.GetString("msgSaveOnay", ci);
-            onayWin.Owner = (Window)this;
+            onayWin.Owner = this;
             onayWin.ShowDialog();
             if (onayWin.Onaylandi)
             {
@@ -88,13 +88,13 @@ namespace PelvoTo
                 {
                     onayWin = new onayWindow();
                     onayWin.lblOnayMessage.Text = rm.GetString("msgGatewayDegistiOnay", ci);
-                    onayWin.Owner = (Window)this;
+                    onayWin.Owner = this;
                     onayWin.ShowDialog();
                     if (!onayWin.Onaylandi)
                         return;
                 }
                 waitWindow waitWin = new waitWindow(false);
-                waitWin.Owner = (Window)this;
+                waitWin.Owner = this;
                 waitWin.progWait.Visibility = Visibility.Visible;
                 waitWin.lblwaitMessage.Text = rm.GetString("msgWait", ci);
                 waitWin.lblESC.Visibility = Visibility.Visible;
@@ -115,7 +115,7 @@ namespace PelvoTo
                         {
                             onayWin = new onayWindow();
                             onayWin.lblOnayMessage.Text = rm.GetString("msgPortDegistiOnay", ci);
-                            onayWin.Owner = (Window)this;
+                            onayWin.Owner = this;
                             onayWin.ShowDialog();
                             if (onayWin.Onaylandi)
                             {
@@ -174,7 +174,7 @@ namespace PelvoTo
                         {
                             onayWin = new onayWindow();
                             onayWin.lblOnayMessage.Text = rm.GetString("msgPortDegistiOnay", ci);
-                            onayWin.Owner = (Window)this;
+                            onayWin.Owner = this;
                             onayWin.ShowDialog();
                             if (onayWin.Onaylandi)
                             {
@@ -387,7 +387,7 @@ namespace PelvoTo
                 alertWindow alrtWin = new alertWindow();
                 alrtWin.lblAlertMessage.Text = "\n" + rm.GetString("msgDataError", ci);
                 alrtWin.BorderBrush = Brushes.DarkRed;
-                alrtWin.Owner = (Window)this;
+                alrtWin.Owner = this;
                 alrtWin.ShowDialog();
                 Close();
             }

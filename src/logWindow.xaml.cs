@@ -235,7 +235,7 @@ namespace PelvoTo
                             // once, so only one pass runs.
                             baslangic2 = 0;
                             bitis2 = 0;
-                            waitWin.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -262,7 +262,7 @@ namespace PelvoTo
                             bitis1 = logIndeks;
                             baslangic2 = 0;
                             bitis2 = 0;
-                            waitWin.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -271,14 +271,14 @@ namespace PelvoTo
                 else
                 {
                     //numupdown değeri alınıyor.
-                    belirtilenMiktar = (Int32)numBelirtilenMiktar.Value;
+                    belirtilenMiktar = numBelirtilenMiktar.Value;
 
                     // An amount of 0 makes every range below empty, so the list comes back empty.
                     if (SondanBasa)
                     {
                         if (BirTurDondu)
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
+                            if (belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
                             {
                                 baslangic1 = logIndeks;
                                 bitis1 = 0;
@@ -286,8 +286,8 @@ namespace PelvoTo
                                 // The part not found below logIndeks is taken from the top of
                                 // memory. For example, logIndeks 100 and amount 150 give 100..1,
                                 // then 6080 down to 6031 (exclusive), which is 50 more entries.
-                                bitis2 = LOG_MAKS_KAYIT_NO - ((Int32)belirtilenMiktar - logIndeks);
-                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
+                                bitis2 = LOG_MAKS_KAYIT_NO - (belirtilenMiktar - logIndeks);
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -295,17 +295,17 @@ namespace PelvoTo
                             {
                                 baslangic1 = logIndeks;
                                 // Example: logIndeks 100 and amount 30 read 100 down to 71.
-                                bitis1 = logIndeks - (Int32)belirtilenMiktar;
+                                bitis1 = logIndeks - belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                         }
                         else
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
+                            if (belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
                             {
                                 baslangic1 = logIndeks;
                                 bitis1 = 0;
@@ -313,17 +313,17 @@ namespace PelvoTo
                                 bitis2 = 0;
                                 // Without a wrap there are only logIndeks entries, so a larger
                                 // amount is cut to that.
-                                waitWin.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                             else
                             {
                                 baslangic1 = logIndeks;
-                                bitis1 = logIndeks - (Int32)belirtilenMiktar;
+                                bitis1 = logIndeks - belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -333,7 +333,7 @@ namespace PelvoTo
                     {
                         if (BirTurDondu)                                                                //BİR TUR DÖNMÜŞ
                         {
-                            if (TavanIndeks(logIndeks) + (Int32)belirtilenMiktar > LOG_MAKS_KAYIT_NO)   //ROM SONUNU GEÇER MİSİN GEÇMEZ MİSİN ?
+                            if (TavanIndeks(logIndeks) + belirtilenMiktar > LOG_MAKS_KAYIT_NO)          //ROM SONUNU GEÇER MİSİN GEÇMEZ MİSİN ?
                             {
                                 // When the request would run past 6080, the whole wrapped log is
                                 // read, the same as the Hepsi choice.
@@ -350,33 +350,33 @@ namespace PelvoTo
                                 baslangic1 = TavanIndeks(logIndeks);
                                 // Example: logIndeks 100 gives TavanIndeks 113, and an amount of
                                 // 20 reads 113..132 inclusive.
-                                bitis1 = TavanIndeks(logIndeks) - 1 + (Int32)belirtilenMiktar;
+                                bitis1 = TavanIndeks(logIndeks) - 1 + belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                         }
                         else                                                                            //BİR TUR DÖNMEMİŞ
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks)                                    //ROM SINIRINI GEÇER Mİ GEÇMEZ Mİ
+                            if (belirtilenMiktar > logIndeks)                                           //ROM SINIRINI GEÇER Mİ GEÇMEZ Mİ
                             {
                                 baslangic1 = 1;
                                 bitis1 = logIndeks;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                waitWin.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                             else
                             {
                                 baslangic1 = 1;
-                                bitis1 = (Int32)belirtilenMiktar;
+                                bitis1 = belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                waitWin.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
