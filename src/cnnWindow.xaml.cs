@@ -729,7 +729,7 @@ namespace PelvoTo
         #region BackgroundWorker
         private void workerWait_DoWork(object sender, DoWorkEventArgs e)
         {
-            int count = 10;
+            int timeOut = 10;
             string port = null;
             var modBusDevice = this.mWin.rwd;
             ArrayList arrBaud = new ArrayList
@@ -767,28 +767,28 @@ namespace PelvoTo
                     switch (i)
                     {
                         case 1200:
-                            count = 200;
+                            timeOut = 200;
                             break;
                         case 2400:
-                            count = 100;
+                            timeOut = 100;
                             break;
                         case 4800:
-                            count = 50;
+                            timeOut = 50;
                             break;
                         case 9600:
-                            count = 30;
+                            timeOut = 30;
                             break;
                         case 19200:
-                            count = 20;
+                            timeOut = 20;
                             break;
                         case 38400:
-                            count = 15;
+                            timeOut = 15;
                             break;
                         case 57600:
-                            count = 10;
+                            timeOut = 10;
                             break;
                     }
-                    modBusDevice.Open(port, i, count);
+                    modBusDevice.Open(port, i, timeOut);
                     // Addresses 1 to 247 are the Modbus unicast range. The byte j can still reach
                     // 248 to end the loop, because a byte goes up to 255.
                     for (byte j = 1; j <= 247; j++)
