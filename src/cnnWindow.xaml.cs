@@ -714,9 +714,7 @@ namespace PelvoTo
 
         private string[] parcala(string ip)
         {
-            string[] adres;
-            adres = ip.Split('.');
-            return adres;
+            return ip.Split('.');
         }
 
         private void DuzenleIptalYap(bool durum)

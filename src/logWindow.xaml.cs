@@ -83,11 +83,9 @@ namespace PelvoTo
         #region Adres Getir
         private UInt16 AdresGetir(Int32 indeks)
         {
-            UInt16 logAdresi;
             // Entries are 1-based and 4 address units apart from LOG_ILK_ADRES. Index 1 is 50,
             // index 2 is 54, and index 6080 is 24366, which still fits in UInt16.
-            logAdresi = (UInt16)(((indeks - 1) * LOG_DATA_BOYUTU) + LOG_ILK_ADRES);
-            return logAdresi;
+            return (UInt16)(((indeks - 1) * LOG_DATA_BOYUTU) + LOG_ILK_ADRES);
         }
 
         /// <summary>
@@ -95,18 +93,14 @@ namespace PelvoTo
         /// </summary>
         private UInt16 KontrolAdres(Int32 indeks)
         {
-            UInt16 kontrolAdres;
-            kontrolAdres = AdresGetir(TavanIndeks(indeks));
-            return kontrolAdres;
+            return AdresGetir(TavanIndeks(indeks));
         }
         #endregion
         #region Taban İndeks
         //Taban indeks girilen indeksin LOG_BLOK_BOYUTURun tam katlarını alır.
         private Int32 TabanIndeks(Int32 indeks)
         {
-            Int32 tabanIndeks;
-            tabanIndeks = (indeks - (indeks % LOG_BLOK_BOYUTU)) % LOG_MAKS_KAYIT_NO;
-            return tabanIndeks;
+            return (indeks - (indeks % LOG_BLOK_BOYUTU)) % LOG_MAKS_KAYIT_NO;
         }
         #endregion
         #region Tavan İndeks
