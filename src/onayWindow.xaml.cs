@@ -31,10 +31,10 @@ namespace PelvoTo
             // MissingManifestResourceException.
             rm = new ResourceManager("PelvoTo.lang." + ci.TwoLetterISOLanguageName, asm);
             int k = 0;
-            string[] t = Owner.ToString().Split('.');// MainWindow
+            string[] arrWindow = Owner.ToString().Split('.');// MainWindow
 
             // Only a MainWindow owner gets k = 4. Every other owner gets 2, which centers exactly.
-            if (t[1] == "MainWindow")
+            if (arrWindow[1] == "MainWindow")
             {
                 k = 4;
             }

@@ -52,11 +52,11 @@ namespace PelvoTo
             // k = 2 centers exactly, while k = 4 shifts down-right: owner height 600 and own
             // height 140 give owner.Top + 300 - 35 instead of - 70.
             int k = 0;
-            string[] t = Owner.ToString().Split('.');// MainWindow
+            string[] arrWindow = Owner.ToString().Split('.');// MainWindow
 
             // Owner must be set before showing. The second '.'-separated part of its string form
             // is taken as the owner's name.
-            sahip = t[1];
+            sahip = arrWindow[1];
             if (sahip == "MainWindow" || sahip == "setWindow")
             {
                 k = 4;
