@@ -22,7 +22,7 @@ namespace PelvoTo
         System.Reflection.Assembly asm = System.Reflection.Assembly.Load("PelvoTo");
         CultureInfo ci;
         ResourceManager rm;
-        waitWindow w;
+        waitWindow waitWin;
         public BackgroundWorker workerWait;
         /// <summary>
         /// These are written by the worker thread when a device answers and read in
@@ -205,16 +205,16 @@ namespace PelvoTo
             // The button stays disabled until RunWorkerCompleted enables it again, so only one
             // scan runs at a time.
             btnOtomatik.IsEnabled = false;
-            w = new waitWindow(false);
-            w.Owner = this;
+            waitWin = new waitWindow(false);
+            waitWin.Owner = this;
             // The scan reports one step per address tried, which is at most 7 baud rates × 247
             // addresses = 1729 steps.
-            w.progWait.Maximum = 1736;
-            w.progWait.Value = 0;
-            w.progWait.Visibility = Visibility.Visible;
-            w.lblESC.Visibility = Visibility.Visible;
-            w.BorderBrush = Brushes.DarkRed;
-            w.Show();
+            waitWin.progWait.Maximum = 1736;
+            waitWin.progWait.Value = 0;
+            waitWin.progWait.Visibility = Visibility.Visible;
+            waitWin.lblESC.Visibility = Visibility.Visible;
+            waitWin.BorderBrush = Brushes.DarkRed;
+            waitWin.Show();
 
             // A scan that finds nothing must not leave the previous scan's result behind.
             tempBaudRate = 0;
@@ -714,9 +714,7 @@ namespace PelvoTo
 
         private string[] parcala(string ip)
         {
-            string[] adres;
-            adres = ip.Split('.');
-            return adres;
+            return ip.Split('.');
         }
 
         private void DuzenleIptalYap(bool durum)
@@ -729,7 +727,7 @@ namespace PelvoTo
         #region BackgroundWorker
         private void workerWait_DoWork(object sender, DoWorkEventArgs e)
         {
-            int count = 10;
+            int timeOut = 10;
             string port = null;
             var modBusDevice = this.mWin.rwd;
             ArrayList arrBaud = new ArrayList
@@ -767,28 +765,28 @@ namespace PelvoTo
                     switch (i)
                     {
                         case 1200:
-                            count = 200;
+                            timeOut = 200;
                             break;
                         case 2400:
-                            count = 100;
+                            timeOut = 100;
                             break;
                         case 4800:
-                            count = 50;
+                            timeOut = 50;
                             break;
                         case 9600:
-                            count = 30;
+                            timeOut = 30;
                             break;
                         case 19200:
-                            count = 20;
+                            timeOut = 20;
                             break;
                         case 38400:
-                            count = 15;
+                            timeOut = 15;
                             break;
                         case 57600:
-                            count = 10;
+                            timeOut = 10;
                             break;
                     }
-                    modBusDevice.Open(port, i, count);
+                    modBusDevice.Open(port, i, timeOut);
                     // Addresses 1 to 247 are the Modbus unicast range. The byte j can still reach
                     // 248 to end the loop, because a byte goes up to 255.
                     for (byte j = 1; j <= 247; j++)
@@ -832,7 +830,7 @@ namespace PelvoTo
         {
             // ProgressPercentage carries the raw step count rather than a percentage, so it goes
             // straight into the bar's 0–1736 range.
-            w.progWait.Value = e.ProgressPercentage;
+            waitWin.progWait.Value = e.ProgressPercentage;
         }
 
         private void workerWait_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -840,7 +838,7 @@ namespace PelvoTo
             btnOtomatik.IsEnabled = true;
             if (!e.Cancelled)
             {
-                w.Close();
+                waitWin.Close();
                 // Both fields are zeroed before each scan and are only set on success, so a nonzero
                 // pair means a device was found. Setting the slider and the number fires their
                 // change handlers, which enable Save when the values differ from Data.

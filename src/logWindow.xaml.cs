@@ -74,7 +74,7 @@ namespace PelvoTo
         #endregion
 
         MainWindow mWin = null;
-        waitWindow w = null;
+        waitWindow waitWin = null;
 
         CultureInfo ci;
         ResourceManager rm;
@@ -83,11 +83,9 @@ namespace PelvoTo
         #region Adres Getir
         private UInt16 AdresGetir(Int32 indeks)
         {
-            UInt16 logAdresi;
             // Entries are 1-based and 4 address units apart from LOG_ILK_ADRES. Index 1 is 50,
             // index 2 is 54, and index 6080 is 24366, which still fits in UInt16.
-            logAdresi = (UInt16)(((indeks - 1) * LOG_DATA_BOYUTU) + LOG_ILK_ADRES);
-            return logAdresi;
+            return (UInt16)(((indeks - 1) * LOG_DATA_BOYUTU) + LOG_ILK_ADRES);
         }
 
         /// <summary>
@@ -95,18 +93,14 @@ namespace PelvoTo
         /// </summary>
         private UInt16 KontrolAdres(Int32 indeks)
         {
-            UInt16 kontrolAdres;
-            kontrolAdres = AdresGetir(TavanIndeks(indeks));
-            return kontrolAdres;
+            return AdresGetir(TavanIndeks(indeks));
         }
         #endregion
         #region Taban İndeks
         //Taban indeks girilen indeksin LOG_BLOK_BOYUTURun tam katlarını alır.
         private Int32 TabanIndeks(Int32 indeks)
         {
-            Int32 tabanIndeks;
-            tabanIndeks = (indeks - (indeks % LOG_BLOK_BOYUTU)) % LOG_MAKS_KAYIT_NO;
-            return tabanIndeks;
+            return (indeks - (indeks % LOG_BLOK_BOYUTU)) % LOG_MAKS_KAYIT_NO;
         }
         #endregion
         #region Tavan İndeks
@@ -167,9 +161,9 @@ namespace PelvoTo
 
             btnLogGetir.IsEnabled = false;
             // Created before the try so that the catch can close it.
-            w = new waitWindow(true);
-            w.Owner = this;
-            w.Show();
+            waitWin = new waitWindow(true);
+            waitWin.Owner = this;
+            waitWin.Show();
 
             try
             {
@@ -221,7 +215,7 @@ namespace PelvoTo
                             bitis1 = 0;
                             baslangic2 = LOG_MAKS_KAYIT_NO;
                             bitis2 = logIndeks;
-                            w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                            waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                             // siraNo starts at the loop's first index and moves with it, so each
                             // row's No is its memory index.
                             siraNo1 = baslangic1;
@@ -235,7 +229,7 @@ namespace PelvoTo
                             // once, so only one pass runs.
                             baslangic2 = 0;
                             bitis2 = 0;
-                            w.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -252,7 +246,7 @@ namespace PelvoTo
                             // 1..logIndeks. Entries from logIndeks + 1 up to the block start are
                             // not read.
                             bitis2 = logIndeks + 1;
-                            w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                            waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -262,7 +256,7 @@ namespace PelvoTo
                             bitis1 = logIndeks;
                             baslangic2 = 0;
                             bitis2 = 0;
-                            w.progWait.Maximum = (double)logIndeks;
+                            waitWin.progWait.Maximum = logIndeks;
                             siraNo1 = baslangic1;
                             siraNo2 = baslangic2;
                         }
@@ -271,14 +265,14 @@ namespace PelvoTo
                 else
                 {
                     //numupdown değeri alınıyor.
-                    belirtilenMiktar = (Int32)numBelirtilenMiktar.Value;
+                    belirtilenMiktar = numBelirtilenMiktar.Value;
 
                     // An amount of 0 makes every range below empty, so the list comes back empty.
                     if (SondanBasa)
                     {
                         if (BirTurDondu)
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
+                            if (belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
                             {
                                 baslangic1 = logIndeks;
                                 bitis1 = 0;
@@ -286,8 +280,8 @@ namespace PelvoTo
                                 // The part not found below logIndeks is taken from the top of
                                 // memory. For example, logIndeks 100 and amount 150 give 100..1,
                                 // then 6080 down to 6031 (exclusive), which is 50 more entries.
-                                bitis2 = LOG_MAKS_KAYIT_NO - ((Int32)belirtilenMiktar - logIndeks);
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                bitis2 = LOG_MAKS_KAYIT_NO - (belirtilenMiktar - logIndeks);
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -295,17 +289,17 @@ namespace PelvoTo
                             {
                                 baslangic1 = logIndeks;
                                 // Example: logIndeks 100 and amount 30 read 100 down to 71.
-                                bitis1 = logIndeks - (Int32)belirtilenMiktar;
+                                bitis1 = logIndeks - belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                         }
                         else
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
+                            if (belirtilenMiktar > logIndeks) //Eger kullanıcının belirttiği miktar rom dan daha büyükse (belli kısmı bir tur dönmüştür ve rom dan geriye doğru gidiyordur)
                             {
                                 baslangic1 = logIndeks;
                                 bitis1 = 0;
@@ -313,17 +307,17 @@ namespace PelvoTo
                                 bitis2 = 0;
                                 // Without a wrap there are only logIndeks entries, so a larger
                                 // amount is cut to that.
-                                w.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                             else
                             {
                                 baslangic1 = logIndeks;
-                                bitis1 = logIndeks - (Int32)belirtilenMiktar;
+                                bitis1 = logIndeks - belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -333,7 +327,7 @@ namespace PelvoTo
                     {
                         if (BirTurDondu)                                                                //BİR TUR DÖNMÜŞ
                         {
-                            if (TavanIndeks(logIndeks) + (Int32)belirtilenMiktar > LOG_MAKS_KAYIT_NO)   //ROM SONUNU GEÇER MİSİN GEÇMEZ MİSİN ?
+                            if (TavanIndeks(logIndeks) + belirtilenMiktar > LOG_MAKS_KAYIT_NO)          //ROM SONUNU GEÇER MİSİN GEÇMEZ MİSİN ?
                             {
                                 // When the request would run past 6080, the whole wrapped log is
                                 // read, the same as the Hepsi choice.
@@ -341,7 +335,7 @@ namespace PelvoTo
                                 bitis1 = LOG_MAKS_KAYIT_NO;
                                 baslangic2 = 1;
                                 bitis2 = logIndeks +1;
-                                w.progWait.Maximum = LOG_MAKS_KAYIT_NO;
+                                waitWin.progWait.Maximum = LOG_MAKS_KAYIT_NO;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -350,33 +344,33 @@ namespace PelvoTo
                                 baslangic1 = TavanIndeks(logIndeks);
                                 // Example: logIndeks 100 gives TavanIndeks 113, and an amount of
                                 // 20 reads 113..132 inclusive.
-                                bitis1 = TavanIndeks(logIndeks) - 1 + (Int32)belirtilenMiktar;
+                                bitis1 = TavanIndeks(logIndeks) - 1 + belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                         }
                         else                                                                            //BİR TUR DÖNMEMİŞ
                         {
-                            if ((Int32)belirtilenMiktar > logIndeks)                                    //ROM SINIRINI GEÇER Mİ GEÇMEZ Mİ
+                            if (belirtilenMiktar > logIndeks)                                           //ROM SINIRINI GEÇER Mİ GEÇMEZ Mİ
                             {
                                 baslangic1 = 1;
                                 bitis1 = logIndeks;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)logIndeks;
+                                waitWin.progWait.Maximum = logIndeks;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
                             else
                             {
                                 baslangic1 = 1;
-                                bitis1 = (Int32)belirtilenMiktar;
+                                bitis1 = belirtilenMiktar;
                                 baslangic2 = 0;
                                 bitis2 = 0;
-                                w.progWait.Maximum = (double)belirtilenMiktar;
+                                waitWin.progWait.Maximum = belirtilenMiktar;
                                 siraNo1 = baslangic1;
                                 siraNo2 = baslangic2;
                             }
@@ -394,14 +388,14 @@ namespace PelvoTo
             }
             catch (Exception)
             {
-                alertWindow AW = new alertWindow();
-                AW.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
-                AW.BorderBrush = System.Windows.Media.Brushes.DarkRed;
-                AW.Owner = this;
-                AW.ShowDialog(); mWin.TimerStatus_Tick(null, null);
+                alertWindow alert = new alertWindow();
+                alert.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
+                alert.BorderBrush = System.Windows.Media.Brushes.DarkRed;
+                alert.Owner = this;
+                alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 this.Cursor = Cursors.Arrow;
                 btnLogGetir.IsEnabled = true;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
         }
@@ -1030,7 +1024,7 @@ namespace PelvoTo
         {
             // The value is the count of entries read so far, not a percentage. Maximum was set to
             // the expected count.
-            w.progWait.Value = e.ProgressPercentage;
+            waitWin.progWait.Value = e.ProgressPercentage;
         }
 
         private void workerWait_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1038,13 +1032,13 @@ namespace PelvoTo
             // A failed read ends the fetch with the same alert as a failed start.
             if (e.Error != null)
             {
-                alertWindow AW = new alertWindow();
-                AW.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
-                AW.BorderBrush = System.Windows.Media.Brushes.DarkRed;
-                AW.Owner = this;
-                AW.ShowDialog(); mWin.TimerStatus_Tick(null, null);
+                alertWindow alert = new alertWindow();
+                alert.lblAlertMessage.Text = "\n" + rm.GetString("msgLogError", ci);
+                alert.BorderBrush = System.Windows.Media.Brushes.DarkRed;
+                alert.Owner = this;
+                alert.ShowDialog(); mWin.TimerStatus_Tick(null, null);
                 btnLogGetir.IsEnabled = true;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
             // On cancel, the entries read so far are still shown and the Excel button is enabled.
@@ -1062,7 +1056,7 @@ namespace PelvoTo
                 btnLogGetir.IsEnabled = true;
                 btnExcelAktar.IsEnabled = true;
                 mWin.statusMain.Background = System.Windows.Media.Brushes.Snow;
-                w.Close();
+                waitWin.Close();
                 this.Focus();
             }
         }
