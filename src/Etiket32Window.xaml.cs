@@ -335,8 +335,6 @@ namespace PelvoTo
         {
             System.Windows.Forms.ColorDialog colorDialog1 = new System.Windows.Forms.ColorDialog();
 
-            TypeConverter gconvertStroke = TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-
             colorDialog1.Color = System.Drawing.ColorTranslator.FromHtml(mWin.fontColor32);
 
             if (colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)

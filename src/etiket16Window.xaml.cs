@@ -275,8 +275,6 @@ namespace PelvoTo
         {
             System.Windows.Forms.ColorDialog cd = new System.Windows.Forms.ColorDialog();
 
-            TypeConverter tc = TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
-
             cd.Color = ColorTranslator.FromHtml(mWin.fontColor16);
 
 

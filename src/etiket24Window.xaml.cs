@@ -246,7 +246,6 @@ namespace PelvoTo
         private void btnColor_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Forms.ColorDialog cd = new System.Windows.Forms.ColorDialog();
-            TypeConverter fc = TypeDescriptor.GetConverter(typeof(Color));
 
             cd.Color = System.Drawing.ColorTranslator.FromHtml(mWin.fontColor24);
 

@@ -274,7 +274,6 @@ namespace PelvoTo
         private void btnColor_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Forms.ColorDialog colorDialogo = new System.Windows.Forms.ColorDialog();
-            TypeConverter colorConverter = TypeDescriptor.GetConverter(typeof(System.Drawing.Color));
 
             colorDialogo.Color = System.Drawing.ColorTranslator.FromHtml(mWin.fontColor8);
             if (colorDialogo.ShowDialog() == System.Windows.Forms.DialogResult.OK)
