@@ -415,15 +415,15 @@ namespace PelvoTo
             if (mWin == null) return;
             // The up-down value is stored in the slot of the template on screen.
             mWin.EtiketYazMik[mWin.sablon24_no - 1] = mWin.sablon24_miktar;
-            double sayfaMiktari = 0;
+            double toplamEtiketYazdirmaMiktari = 0;
             foreach (int i in mWin.EtiketYazMik)
             {
-                sayfaMiktari += i;
+                toplamEtiketYazdirmaMiktari += i;
             }
             // Each page holds four label blocks (2 by 2), so pages = ceiling(total copies / 4).
             // For example, counts 5, 2, 0, 0 give 7 copies and ceil(7 / 4) = 2 pages. The double
             // keeps the division from truncating.
-            mWin.sayfa24_miktar = (int)Math.Ceiling((double)sayfaMiktari / 4);
+            mWin.sayfa24_miktar = (int)Math.Ceiling(toplamEtiketYazdirmaMiktari / 4);
 
             miktarDegistiMi = !mWin.EtiketYazMik.SequenceEqual(mWin.EtiketYazMikTemp);
             DegisiklikVarMi();

@@ -438,16 +438,16 @@ namespace PelvoTo
             // the new value is counted.
             mWin.EtiketYazMik[(mWin.sablon8_no - 1)] = mWin.sablon8_miktar;
             // This is a double so the division below is not integer division, which would drop the
-            // partial page. It is a local and does not touch the field of the same name.
-            double tempSayfaMiktari = 0;
+            // partial page.
+            double toplamEtiketYazdirmaMiktari = 0;
             foreach (var i in mWin.EtiketYazMik)
             {
-                tempSayfaMiktari += i;
+                toplamEtiketYazdirmaMiktari += i;
             }
             // Page count is the total copies over 8, rounded up. For counts 3,0,6 and the rest 0,
             // the sum is 9 and 9/8 = 1.125 gives 2 pages. The first page prints 3 blocks of
             // template 1 and 5 of template 3; the second prints the last one of template 3.
-            mWin.sayfa8_miktar = (int)Math.Ceiling(tempSayfaMiktari / 8);
+            mWin.sayfa8_miktar = (int)Math.Ceiling(toplamEtiketYazdirmaMiktari / 8);
 
             // Kaydetme butonu için, custom combobox lardan kullanıcı ile mouse'la seçilenlerin bilgisi ayarlarda bulunandan farklıysa activate edilecek
             if (mWin.EtiketYazMik.SequenceEqual(mWin.EtiketYazMikTemp) == false)
