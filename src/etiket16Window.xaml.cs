@@ -735,16 +735,16 @@ namespace PelvoTo
         private void pDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
 
-            float inchValue = 1;
+            float scale = 1;
 
             Graphics g = e.Graphics;
             
 
 
             TypeConverter tc = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
-            // inchValue is 1, so the saved point size is used unchanged. Convert.ToSingle parses
+            // scale is 1, so the saved point size is used unchanged. Convert.ToSingle parses
             // with the current culture, and btnFont_Click stores the size as a whole number.
-            System.Drawing.Font drawFont = (System.Drawing.Font)tc.ConvertFromString($"{mWin.fontFamily16};{Convert.ToSingle(mWin.fontSize16) * inchValue}pt; style={mWin.fontWeight16}, {mWin.fontStyle16}");
+            System.Drawing.Font drawFont = (System.Drawing.Font)tc.ConvertFromString($"{mWin.fontFamily16};{Convert.ToSingle(mWin.fontSize16) * scale}pt; style={mWin.fontWeight16}, {mWin.fontStyle16}");
 
             SolidBrush drawBrush = new SolidBrush(ColorTranslator.FromHtml(mWin.fontColor16));
             Pen blackPen = new Pen(System.Drawing.Color.Black);

@@ -669,13 +669,13 @@ namespace PelvoTo
         {
             // Text is printed at three quarters of the chosen size, so a 12 pt font prints at 9
             // pt.
-            float printFontSize = 0.75f;
+            float printFontScale = 0.75f;
             System.Drawing.Graphics g = e.Graphics;
             TypeConverter fontConverter = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
             System.Drawing.Font printFont = (System.Drawing.Font)
             fontConverter.ConvertFromString(
                 mWin.fontFamily8 + ";" +
-                (Convert.ToSingle(mWin.fontSize8) * printFontSize).ToString() + "pt; style=" +
+                (Convert.ToSingle(mWin.fontSize8) * printFontScale).ToString() + "pt; style=" +
                 mWin.fontWeight8 + ", " +
                 mWin.fontStyle8);
             System.Drawing.SolidBrush sBrush = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml(mWin.fontColor8));
