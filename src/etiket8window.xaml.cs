@@ -702,9 +702,9 @@ namespace PelvoTo
 
             // Each page holds 2 rows of 4 blocks, so 8 blocks per page. This is why the page count
             // divides the total copies by 8.
-            for (int varSayfa = 0; varSayfa <= 1; varSayfa++)
+            for (int etiketSatir = 0; etiketSatir <= 1; etiketSatir++)
             {
-                for (int etiketThird = 0; etiketThird <= 3; etiketThird++)
+                for (int etiketSutun = 0; etiketSutun <= 3; etiketSutun++)
                 {
                     // Skips templates whose remaining copies are used up. The index never passes
                     // 7, so the array stays in bounds. If every count is zero, the index stops at
@@ -722,17 +722,17 @@ namespace PelvoTo
                         // the middle of the 266-wide block. It is 80 wide at notchOffset and 60
                         // wide at the top edge of the row.
                         System.Drawing.PointF[] curvePoints = {
-                            new System.Drawing.PointF((etiketThird * posGapX) + padding - singlePaddingLeft + (width-40), (varSayfa * posGapY) + notchOffset),
-                            new System.Drawing.PointF((etiketThird * posGapX) + padding - singlePaddingLeft + (width-30), (varSayfa * posGapY)),
-                            new System.Drawing.PointF((etiketThird * posGapX) + padding - singlePaddingLeft + (width+30), (varSayfa * posGapY)),
-                            new System.Drawing.PointF((etiketThird * posGapX) + padding - singlePaddingLeft + (width+40), (varSayfa * posGapY) + notchOffset)
+                            new System.Drawing.PointF((etiketSutun * posGapX) + padding - singlePaddingLeft + (width-40), (etiketSatir * posGapY) + notchOffset),
+                            new System.Drawing.PointF((etiketSutun * posGapX) + padding - singlePaddingLeft + (width-30), (etiketSatir * posGapY)),
+                            new System.Drawing.PointF((etiketSutun * posGapX) + padding - singlePaddingLeft + (width+30), (etiketSatir * posGapY)),
+                            new System.Drawing.PointF((etiketSutun * posGapX) + padding - singlePaddingLeft + (width+40), (etiketSatir * posGapY) + notchOffset)
                         };
 
                         // etiket çerçevesi
-                        g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black), etiketThird * posGapX + padding, varSayfa * posGapY + paddingTop, 2 * width, 4 * height - singlePaddingTop);
+                        g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black), etiketSutun * posGapX + padding, etiketSatir * posGapY + paddingTop, 2 * width, 4 * height - singlePaddingTop);
 
                         // etiket tutamak çerçevesi
-                        System.Drawing.RectangleF Bounds = new System.Drawing.RectangleF(etiketThird * posGapX + padding - singlePaddingLeft, (varSayfa * posGapY) + notchOffset, 2 * width + 2 * singlePaddingLeft, 4 * height + paddingTop - notchOffset + singlePaddingLeft - singlePaddingTop);
+                        System.Drawing.RectangleF Bounds = new System.Drawing.RectangleF(etiketSutun * posGapX + padding - singlePaddingLeft, (etiketSatir * posGapY) + notchOffset, 2 * width + 2 * singlePaddingLeft, 4 * height + paddingTop - notchOffset + singlePaddingLeft - singlePaddingTop);
 
                         // Rounded dashed outline around the label frame, with its top at
                         // notchOffset so it meets the bottom of the notch.
@@ -740,28 +740,28 @@ namespace PelvoTo
                         g.DrawPolygon(pen, curvePoints);
 
                         // etiket kesik çizgiler
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketThird * posGapX + padding, varSayfa * posGapY + 1 * height + paddingTop, etiketThird * posGapX + 2 * width + padding, varSayfa * posGapY + 1 * height + paddingTop);
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketThird * posGapX + padding, varSayfa * posGapY + 2 * height + paddingTop, etiketThird * posGapX + 2 * width + padding, varSayfa * posGapY + 2 * height + paddingTop);
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketThird * posGapX + padding, varSayfa * posGapY + 3 * height + paddingTop, etiketThird * posGapX + 2 * width + padding, varSayfa * posGapY + 3 * height + paddingTop);
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketSutun * posGapX + padding, etiketSatir * posGapY + 1 * height + paddingTop, etiketSutun * posGapX + 2 * width + padding, etiketSatir * posGapY + 1 * height + paddingTop);
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketSutun * posGapX + padding, etiketSatir * posGapY + 2 * height + paddingTop, etiketSutun * posGapX + 2 * width + padding, etiketSatir * posGapY + 2 * height + paddingTop);
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketSutun * posGapX + padding, etiketSatir * posGapY + 3 * height + paddingTop, etiketSutun * posGapX + 2 * width + padding, etiketSatir * posGapY + 3 * height + paddingTop);
                         // The vertical line splits the block into two columns of width 133. It
                         // ends 12 short of the fourth row line, matching the shorter frame.
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketThird * posGapX + width + padding, varSayfa * posGapY + paddingTop, etiketThird * posGapX + width + padding, varSayfa * posGapY + 4 * height + paddingTop - singlePaddingTop);
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), etiketSutun * posGapX + width + padding, etiketSatir * posGapY + paddingTop, etiketSutun * posGapX + width + padding, etiketSatir * posGapY + 4 * height + paddingTop - singlePaddingTop);
 
                         // etiket içi yazıları
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 0], printFont, sBrush, etiketThird * posGapX + 0 * width + padding + firstWidthGap, varSayfa * posGapY + 0 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 0], printFont, sBrush, etiketSutun * posGapX + 0 * width + padding + firstWidthGap, etiketSatir * posGapY + 0 * height + paddingTop + firstRowPaddingTop);
                         // Text slot k of a block reads EtiketArray[template * 8 + k]. Even slots
                         // go in the left column and odd slots in the right. For column 2 of the
                         // lower row, the block's left edge is 2 * 280 + 3 = 563 and its top is 420
                         // + 52 = 472.
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 1], printFont, sBrush, etiketThird * posGapX + 1 * width + padding + secondWidthGap, varSayfa * posGapY + 0 * height + paddingTop + firstRowPaddingTop);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 2], printFont, sBrush, etiketThird * posGapX + 0 * width + padding + firstWidthGap, varSayfa * posGapY + 1 * height + paddingTop + firstRowPaddingTop);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 3], printFont, sBrush, etiketThird * posGapX + 1 * width + padding + secondWidthGap, varSayfa * posGapY + 1 * height + paddingTop + firstRowPaddingTop);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 4], printFont, sBrush, etiketThird * posGapX + 0 * width + padding + firstWidthGap, varSayfa * posGapY + 2 * height + paddingTop + firstRowPaddingTop);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 5], printFont, sBrush, etiketThird * posGapX + 1 * width + padding + secondWidthGap, varSayfa * posGapY + 2 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 1], printFont, sBrush, etiketSutun * posGapX + 1 * width + padding + secondWidthGap, etiketSatir * posGapY + 0 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 2], printFont, sBrush, etiketSutun * posGapX + 0 * width + padding + firstWidthGap, etiketSatir * posGapY + 1 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 3], printFont, sBrush, etiketSutun * posGapX + 1 * width + padding + secondWidthGap, etiketSatir * posGapY + 1 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 4], printFont, sBrush, etiketSutun * posGapX + 0 * width + padding + firstWidthGap, etiketSatir * posGapY + 2 * height + paddingTop + firstRowPaddingTop);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 5], printFont, sBrush, etiketSutun * posGapX + 1 * width + padding + secondWidthGap, etiketSatir * posGapY + 2 * height + paddingTop + firstRowPaddingTop);
                         // The frame is singlePaddingTop shorter than four rows, so the last row's
                         // text is raised by half of it to stay centred.
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 6], printFont, sBrush, etiketThird * posGapX + 0 * width + padding + firstWidthGap, varSayfa * posGapY + 3 * height + paddingTop + firstRowPaddingTop - singlePaddingTop / 2);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 7], printFont, sBrush, etiketThird * posGapX + 1 * width + padding + secondWidthGap, varSayfa * posGapY + 3 * height + paddingTop + firstRowPaddingTop - singlePaddingTop / 2);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 6], printFont, sBrush, etiketSutun * posGapX + 0 * width + padding + firstWidthGap, etiketSatir * posGapY + 3 * height + paddingTop + firstRowPaddingTop - singlePaddingTop / 2);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 8 + 7], printFont, sBrush, etiketSutun * posGapX + 1 * width + padding + secondWidthGap, etiketSatir * posGapY + 3 * height + paddingTop + firstRowPaddingTop - singlePaddingTop / 2);
 
                         // Each drawn block uses up one copy. Printing continues with the same
                         // template until its count reaches zero, then the loop above moves to the
