@@ -100,17 +100,16 @@ namespace PelvoTo
         {
             if (Data.tcpSettings.cnnTCP)
             {
-                byte[] byteAdres = new byte[2];
                 // BitConverter gives host order. Reversing yields high byte first on a
                 // little-endian host, so 1111 is sent as 04 57.
-                byteAdres = BitConverter.GetBytes(value);
-                Array.Reverse(byteAdres);
+                byte[] byteDeger = BitConverter.GetBytes(value);
+                Array.Reverse(byteDeger);
                 ushort transaction = 3;
                 bool yazildi;
 
                 // As with the reads, a write that never succeeded within the wait returns false.
                 sw.Start();
-                while (!(yazildi = WriteSingleRegister(transaction, Data.tcpSettings.slaveID_tcp, setAdres, byteAdres)))
+                while (!(yazildi = WriteSingleRegister(transaction, Data.tcpSettings.slaveID_tcp, setAdres, byteDeger)))
                 {
                     if (sw.ElapsedMilliseconds > SORGU_BEKLEME_SURESI) { break; }
                 }
