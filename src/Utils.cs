@@ -115,7 +115,7 @@ namespace PelvoTo
             {
                 // ANC16 on firmware 13..199 is taken as model 16 without reading the model
                 // register.
-                if (model == "ANC16" && OzelDurumlar.Sabitler.FIRMWARE_VERSIYON < OzelDurumlar.Sabitler.VERSIYON_2_0_0)
+                if (model == Data.modelNo.Anc_16 && OzelDurumlar.Sabitler.FIRMWARE_VERSIYON < OzelDurumlar.Sabitler.VERSIYON_2_0_0)
                 {
                     OzelDurumlar.Sabitler.MODEL_NO = 16;
                 }
