@@ -70,7 +70,7 @@ namespace PelvoTo
         /// </summary>
         public static int FirmWareVersiyonGetir(MainWindow mWin)
         {
-            int firmwareStart;
+            int versiyon;
             try
             {
                 if (Data.tcpSettings.cnnTCP) { mWin.OpenCnnTCP(false, false, null); }
@@ -80,15 +80,15 @@ namespace PelvoTo
 
                 if (Data.tcpSettings.cnnTCP) { mWin.CloseCnnTCP(); }
                 else { mWin.CloseCnn(); }
-                firmwareStart = mWin.rwd.wordRegs.ElementAt(0).Value;
+                versiyon = mWin.rwd.wordRegs.ElementAt(0).Value;
             }
-            catch (Exception) { firmwareStart = 0; }
-            return firmwareStart;
+            catch (Exception) { versiyon = 0; }
+            return versiyon;
         }
 
         public static int ModelNoGetir(MainWindow mWin)
         {
-            int modelStart;
+            int modelNo;
             try
             {
                 if (Data.tcpSettings.cnnTCP) { mWin.OpenCnnTCP(false, false, null); }
@@ -98,10 +98,10 @@ namespace PelvoTo
 
                 if (Data.tcpSettings.cnnTCP) { mWin.CloseCnnTCP(); }
                 else { mWin.CloseCnn(); }
-                modelStart = mWin.rwd.wordRegs.ElementAt(0).Value;
+                modelNo = mWin.rwd.wordRegs.ElementAt(0).Value;
             }
-            catch (Exception) { modelStart = 0; }
-            return modelStart;
+            catch (Exception) { modelNo = 0; }
+            return modelNo;
         }
 
         //Firmware 2.0 ve üstü model no bulunmakta ona göre üstteki metodlar çalışmakta.
