@@ -25,9 +25,7 @@ namespace PelvoTo
 
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    String hs = string.Empty;
-
-                    hs = hexString.Substring(i, 2);
+                    String hs = hexString.Substring(i, 2);
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     if (decval > 0)
                     {
@@ -152,8 +150,7 @@ namespace PelvoTo
 
             if (BitConverter.IsLittleEndian) { Array.Reverse(bytes); }
 
-            uint i = BitConverter.ToUInt32(bytes, 0);
-            return i;
+            return BitConverter.ToUInt32(bytes, 0);
         }
 
         /// <summary>
