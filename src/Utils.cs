@@ -25,9 +25,7 @@ namespace PelvoTo
 
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    String hs = string.Empty;
-
-                    hs = hexString.Substring(i, 2);
+                    String hs = hexString.Substring(i, 2);
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     if (decval > 0)
                     {
@@ -70,7 +68,7 @@ namespace PelvoTo
         /// </summary>
         public static int FirmWareVersiyonGetir(MainWindow mWin)
         {
-            int firmwareStart;
+            int versiyon;
             try
             {
                 if (Data.tcpSettings.cnnTCP) { mWin.OpenCnnTCP(false, false, null); }
@@ -80,15 +78,15 @@ namespace PelvoTo
 
                 if (Data.tcpSettings.cnnTCP) { mWin.CloseCnnTCP(); }
                 else { mWin.CloseCnn(); }
-                firmwareStart = mWin.rwd.wordRegs.ElementAt(0).Value;
+                versiyon = mWin.rwd.wordRegs.ElementAt(0).Value;
             }
-            catch (Exception) { firmwareStart = 0; }
-            return firmwareStart;
+            catch (Exception) { versiyon = 0; }
+            return versiyon;
         }
 
         public static int ModelNoGetir(MainWindow mWin)
         {
-            int modelStart;
+            int modelNo;
             try
             {
                 if (Data.tcpSettings.cnnTCP) { mWin.OpenCnnTCP(false, false, null); }
@@ -98,10 +96,10 @@ namespace PelvoTo
 
                 if (Data.tcpSettings.cnnTCP) { mWin.CloseCnnTCP(); }
                 else { mWin.CloseCnn(); }
-                modelStart = mWin.rwd.wordRegs.ElementAt(0).Value;
+                modelNo = mWin.rwd.wordRegs.ElementAt(0).Value;
             }
-            catch (Exception) { modelStart = 0; }
-            return modelStart;
+            catch (Exception) { modelNo = 0; }
+            return modelNo;
         }
 
         //Firmware 2.0 ve üstü model no bulunmakta ona göre üstteki metodlar çalışmakta.
@@ -115,7 +113,7 @@ namespace PelvoTo
             {
                 // ANC16 on firmware 13..199 is taken as model 16 without reading the model
                 // register.
-                if (model == "ANC16" && OzelDurumlar.Sabitler.FIRMWARE_VERSIYON < OzelDurumlar.Sabitler.VERSIYON_2_0_0)
+                if (model == Data.modelNo.Anc_16 && OzelDurumlar.Sabitler.FIRMWARE_VERSIYON < OzelDurumlar.Sabitler.VERSIYON_2_0_0)
                 {
                     OzelDurumlar.Sabitler.MODEL_NO = 16;
                 }
@@ -152,8 +150,7 @@ namespace PelvoTo
 
             if (BitConverter.IsLittleEndian) { Array.Reverse(bytes); }
 
-            uint i = BitConverter.ToUInt32(bytes, 0);
-            return i;
+            return BitConverter.ToUInt32(bytes, 0);
         }
 
         /// <summary>
