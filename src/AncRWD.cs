@@ -41,15 +41,11 @@ namespace PelvoTo
             {
                 if (!SendFc3_DefaultSettings(Data.CnnSettings.slaveID, startAdres, recordCount, ref values))
                 {
-                    modbusStatus = modbusStatus;
-                    statusColor = statusColor;
                     return false;
                 }
             }
 
             for (int i = 0; i < recordCount; i++) { wordRegs.Add((40000 + startAdres + i).ToString(), values[i]); }
-            modbusStatus = modbusStatus;
-            statusColor = statusColor;
             return true;
         }
 
@@ -79,8 +75,6 @@ namespace PelvoTo
             {
                 if (!SendFc3_DefaultSettings(Data.CnnSettings.slaveID, startAdres, recordCount, ref values))
                 {
-                    modbusStatus = modbusStatus;
-                    statusColor = statusColor;
                     return false;
                 }
             }
@@ -91,8 +85,6 @@ namespace PelvoTo
                 bcdRegisters[i + 1] = (byte)values[k];
                 k++;
             }
-            modbusStatus = modbusStatus;
-            statusColor = statusColor;
             return true;
         }
 
@@ -121,14 +113,10 @@ namespace PelvoTo
                 // The serial path writes exactly one register with function 6.
                 if (!SendFc6(Data.CnnSettings.slaveID, setAdres, 1, value))
                 {
-                    modbusStatus = modbusStatus;
-                    statusColor = statusColor;
                     return false;
                 }
             }
 
-            modbusStatus = modbusStatus;
-            statusColor = statusColor;
             return true;
         }
     }
