@@ -31,7 +31,7 @@ namespace PelvoTo
                 // 8-label sheets use eight templates of eight labels each, so eight quantities and
                 // 64 texts are loaded. This is the only model with eight templates; the other
                 // three load four.
-                case ("ANC8"):
+                case Data.modelNo.Anc_08:
                     #region
                     // Entry n-1 holds the quantity setting for template n; sablon8_no picks one of
                     // them below. Index 7 is written here, so EtiketYazMik needs at least eight
@@ -168,7 +168,7 @@ namespace PelvoTo
 
                 // 16-label sheets use four templates of sixteen labels, so four quantities and 64
                 // texts are loaded.
-                case ("ANC16"):
+                case Data.modelNo.Anc_16:
                     #region
                     // Only entries 0 to 3 are written for this model. Any later entries keep what
                     // an earlier call left there, and the copy below carries them into
@@ -302,7 +302,7 @@ namespace PelvoTo
 
                 // 24-label sheets use four templates of 24 labels, so four quantities and 96 texts
                 // are loaded.
-                case ("ANC24"):
+                case Data.modelNo.Anc_24:
                     #region
                     // Only entries 0 to 3 are written; any later entries keep their earlier
                     // contents.
@@ -477,7 +477,7 @@ namespace PelvoTo
 
                 // 32-label sheets use four templates of 32 labels, so four quantities and 128
                 // texts are loaded. This is the largest load of any case.
-                case ("ANC32"):
+                case Data.modelNo.Anc_32:
                     #region
                     // Only entries 0 to 3 are written; any later entries keep their earlier
                     // contents.

@@ -271,7 +271,7 @@ namespace PelvoTo
                 switch (Data.CnnSettings.deviceModel)
                 {
                     // ANC8 uses a single layout for every firmware version.
-                    case "ANC8":
+                    case Data.modelNo.Anc_08:
                         Sabitler.FIRMWARE_VERSIYON = Utils.FirmWareVersiyonGetir(this);
                         xml.LoadXml(Properties.Resources.kaynak_Anc8);
                         EkranHazirla(lvKanalAlarm8);
@@ -293,7 +293,7 @@ namespace PelvoTo
                         OzelDurumlar.Getir(Sabitler.FIRMWARE_VERSIYON);
                         break;
 
-                    case "ANC16":
+                    case Data.modelNo.Anc_16:
                         Sabitler.FIRMWARE_VERSIYON = Utils.FirmWareVersiyonGetir(this);
                         // For ANC16 this call runs before the layout is chosen, unlike the other
                         // models, where it runs after the list is prepared.
@@ -332,7 +332,7 @@ namespace PelvoTo
                         Metodlar.ScrollGorunum(ScrollBarVisibility.Hidden, lvDip);
                         break;
 
-                    case "ANC24":
+                    case Data.modelNo.Anc_24:
                         Sabitler.FIRMWARE_VERSIYON = Utils.FirmWareVersiyonGetir(this);
 
                         if (Sabitler.FIRMWARE_VERSIYON >= Sabitler.VERSIYON_2_0_0)
@@ -360,7 +360,7 @@ namespace PelvoTo
                         OzelDurumlar.Getir(Sabitler.FIRMWARE_VERSIYON);
                         break;
 
-                    case "ANC32":
+                    case Data.modelNo.Anc_32:
                         Sabitler.FIRMWARE_VERSIYON = Utils.FirmWareVersiyonGetir(this);
                         if (Sabitler.FIRMWARE_VERSIYON >= Sabitler.VERSIYON_2_0_0)
                         {

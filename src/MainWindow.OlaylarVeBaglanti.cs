@@ -285,10 +285,10 @@ namespace PelvoTo
             {
                 // The label window for the selected model gets this window as DataContext, so it
                 // edits the same bindings.
-                case "ANC8": new etiket8Window() { Owner = this, DataContext = this }.ShowDialog(); break;
-                case "ANC16": new etiket16Window() { Owner = this, DataContext = this }.ShowDialog(); break;
-                case "ANC24": new etiket24Window() { Owner = this, DataContext = this }.ShowDialog(); break;
-                case "ANC32": new etiket32Window() { Owner = this, DataContext = this }.ShowDialog(); break;
+                case Data.modelNo.Anc_08: new etiket8Window() { Owner = this, DataContext = this }.ShowDialog(); break;
+                case Data.modelNo.Anc_16: new etiket16Window() { Owner = this, DataContext = this }.ShowDialog(); break;
+                case Data.modelNo.Anc_24: new etiket24Window() { Owner = this, DataContext = this }.ShowDialog(); break;
+                case Data.modelNo.Anc_32: new etiket32Window() { Owner = this, DataContext = this }.ShowDialog(); break;
             }            
             if (worker.IsBusy) { _pauseEvent.Set(); }
         }

@@ -129,7 +129,7 @@ namespace PelvoTo
                 // LED_HAREKETLI_VERSIYON.
                 switch (Data.CnnSettings.deviceModel)
                 {
-                    case "ANC8":
+                    case Data.modelNo.Anc_08:
                         if (OzelDurumlar.Sabitler.FIRMWARE_VERSIYON >= OzelDurumlar.Sabitler.LED_HAREKETLI_VERSIYON)
                         {
                             foreach (Hucre item in lvKanalAlarm8.Items)
@@ -155,7 +155,7 @@ namespace PelvoTo
                             }));
                         }
                         break;                
-                    case "ANC16":
+                    case Data.modelNo.Anc_16:
                         if (OzelDurumlar.Sabitler.FIRMWARE_VERSIYON >= OzelDurumlar.Sabitler.LED_HAREKETLI_VERSIYON)
                         {
                             foreach (Hucre item in lvKanalAlarm16.Items)
@@ -179,7 +179,7 @@ namespace PelvoTo
                             }));
                         }
                         break;
-                    case "ANC24":
+                    case Data.modelNo.Anc_24:
                         if (OzelDurumlar.Sabitler.FIRMWARE_VERSIYON >= OzelDurumlar.Sabitler.LED_HAREKETLI_VERSIYON)
                         {
                             foreach (Hucre item in lvKanalAlarm24.Items)
@@ -203,7 +203,7 @@ namespace PelvoTo
                             }));
                         }
                         break;
-                    case "ANC32":
+                    case Data.modelNo.Anc_32:
                         if (OzelDurumlar.Sabitler.FIRMWARE_VERSIYON >= OzelDurumlar.Sabitler.LED_HAREKETLI_VERSIYON)
                         {
                             foreach (Hucre item in lvKanalAlarm32.Items)
@@ -300,7 +300,7 @@ namespace PelvoTo
                 // A deviceModel matching no case reads nothing more and still returns true.
                 switch (Data.CnnSettings.deviceModel)
                 {
-                    case "ANC8":
+                    case Data.modelNo.Anc_08:
                         if (rwd.ReadDefaultSettings(OzelDurumlar.Sabitler.KANAL_ALARM_ADRES, OzelDurumlar.Sabitler.KANAL_ALARM_MIKTAR))
                         {
                             FillDynamicData(lvKanalAlarm8, OzelDurumlar.Sabitler.KANAL_ALARM_ADRES);
@@ -335,7 +335,7 @@ namespace PelvoTo
                             }                            
                         }
                         break;
-                    case "ANC16":
+                    case Data.modelNo.Anc_16:
                         if (rwd.ReadDefaultSettings(OzelDurumlar.Sabitler.KANAL_ALARM_ADRES, OzelDurumlar.Sabitler.KANAL_ALARM_MIKTAR))
                         {
                             FillDynamicData(lvKanalAlarm16, OzelDurumlar.Sabitler.KANAL_ALARM_ADRES);
@@ -372,7 +372,7 @@ namespace PelvoTo
                             }
                         }
                         break;
-                    case "ANC24":
+                    case Data.modelNo.Anc_24:
                         if (rwd.ReadDefaultSettings(OzelDurumlar.Sabitler.KANAL_ALARM_ADRES, OzelDurumlar.Sabitler.KANAL_ALARM_MIKTAR))
                         {
                             FillDynamicData(lvKanalAlarm24, OzelDurumlar.Sabitler.KANAL_ALARM_ADRES);
@@ -406,7 +406,7 @@ namespace PelvoTo
                             }
                         }
                         break;
-                    case "ANC32":
+                    case Data.modelNo.Anc_32:
                         if (rwd.ReadDefaultSettings(OzelDurumlar.Sabitler.KANAL_ALARM_ADRES, OzelDurumlar.Sabitler.KANAL_ALARM_MIKTAR))
                         {
                             FillDynamicData(lvKanalAlarm32, OzelDurumlar.Sabitler.KANAL_ALARM_ADRES);

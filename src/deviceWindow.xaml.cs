@@ -157,10 +157,10 @@ namespace PelvoTo
         public void ModelDoldur(CultureInfo ci, ResourceManager rm)
         {
             // Each Key also names the picture file images/model/<Key>.jpg.
-            lstModel.Items.Add(new listboxItem("ANC8", "ANC 8 (" + rm.GetString("AllModels", ci) + ")"));
-            lstModel.Items.Add(new listboxItem("ANC16", "ANC 16 (" + rm.GetString("AllModels", ci) + ")"));
-            lstModel.Items.Add(new listboxItem("ANC24", "ANC 24 (" + rm.GetString("AllModels", ci) + ")"));
-            lstModel.Items.Add(new listboxItem("ANC32", "ANC 32 (" + rm.GetString("AllModels", ci) + ")"));
+            lstModel.Items.Add(new listboxItem(Data.modelNo.Anc_08, "ANC 8 (" + rm.GetString("AllModels", ci) + ")"));
+            lstModel.Items.Add(new listboxItem(Data.modelNo.Anc_16, "ANC 16 (" + rm.GetString("AllModels", ci) + ")"));
+            lstModel.Items.Add(new listboxItem(Data.modelNo.Anc_24, "ANC 24 (" + rm.GetString("AllModels", ci) + ")"));
+            lstModel.Items.Add(new listboxItem(Data.modelNo.Anc_32, "ANC 32 (" + rm.GetString("AllModels", ci) + ")"));
         }
 
 

@@ -651,7 +651,7 @@ namespace PelvoTo
                                                         // Otherwise channels 17 and up cannot be told apart.
                                                         if (Sabitler.FIRMWARE_VERSIYON >= Sabitler.VERSIYON_1_3)
                                                         {
-                                                            if (Data.CnnSettings.deviceModel != "ANC16" || Sabitler.FIRMWARE_VERSIYON >= Sabitler.VERSIYON_2_0_0)
+                                                            if (Data.CnnSettings.deviceModel != Data.modelNo.Anc_16 || Sabitler.FIRMWARE_VERSIYON >= Sabitler.VERSIYON_2_0_0)
                                                             {
                                                                 bool Ch16 = logBool[Sabitler.LOG_FLAG_ALM_CH_16];
                                                                 if (Ch16 == true)
