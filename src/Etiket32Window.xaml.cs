@@ -356,7 +356,7 @@ namespace PelvoTo
         /// The window has no title bar (WindowStyle None), so the header label moves it. DragMove
         /// needs the left button held down.
         /// </summary>
-        private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
+        private void lblEtiketler_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // Sadece sol tık ile sürüklenmeli
             if (e.LeftButton != MouseButtonState.Pressed)

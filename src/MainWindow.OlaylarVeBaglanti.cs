@@ -732,7 +732,7 @@ namespace PelvoTo
         public void OpenCnn(bool sessizMi = false)
         {
             // An already open port is left as is and no status is shown.
-            if (rwd.sp.IsOpen) { return; };
+            if (rwd.sp.IsOpen) { return; }
             // With no port chosen, the settings dialog opens and the connection is not attempted,
             // even when sessizMi is set.
             if (string.IsNullOrEmpty(Data.CnnSettings.port))

@@ -255,7 +255,7 @@ namespace PelvoTo
                 }
                 else
                 {
-                    modbusStatus = (rm.GetString("msgModbusRead3", ci));
+                    modbusStatus = rm.GetString("msgModbusRead3", ci);
                     statusColor = Brushes.DarkRed;
                     return false;
                 }

@@ -260,7 +260,7 @@ namespace PelvoTo
                     fontDegistiMi = true;
                 }
                 else if (mWin.fontStyle16 != Properties.Settings.Default.fontStyle16){
-                    fontDegistiMi = true;;
+                    fontDegistiMi = true;
                 }else{
                     fontDegistiMi = false;
                 }
@@ -297,7 +297,7 @@ namespace PelvoTo
 
         }
 
-        private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
+        private void lblEtiketler_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // Presses without the left button are swallowed. A left press on the header label
             // drags the borderless window.
@@ -811,7 +811,7 @@ namespace PelvoTo
                                     point2,
                                     point3,
                                     point4
-                                    }); ;
+                                    });
 
 
                         for (int k = 0; k < 8; k++)

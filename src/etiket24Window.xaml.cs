@@ -267,7 +267,7 @@ namespace PelvoTo
             }
 
         }
-        private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
+        private void lblEtiketler_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // DragMove needs the left button held, so any other press is marked handled and no
             // drag starts.

@@ -296,7 +296,7 @@ namespace PelvoTo
         }
 
         // lblEtiketler MouseDown: pencereyi sürükleme
-        private void lbletiketValues_MouseDown(object sender, MouseButtonEventArgs e)
+        private void lblEtiketler_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // Only the left button starts a drag. DragMove requires the left mouse button to be
             // down.
