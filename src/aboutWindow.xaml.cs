@@ -71,7 +71,7 @@ namespace PelvoTo
         private void DoubleAnimation_Completed(object sender, EventArgs e)
         {
             ShowImage();
-            da.BeginAnimation(Image.WidthProperty, da);
+            animasyon.BeginAnimation(Image.WidthProperty, animasyon);
         }
         private void ShowImage()
         {
@@ -80,7 +80,7 @@ namespace PelvoTo
             bitmapImage.BeginInit();
             bitmapImage.UriSource = new Uri(stringUri, UriKind.Relative);
             bitmapImage.EndInit();
-            flagImage.Source = bitmapImage;
+            imgAnimasyon.Source = bitmapImage;
             ctr = ctr + 1;
             if (ctr > 9) { ctr = 0; }
         }
