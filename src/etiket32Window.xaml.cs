@@ -13,7 +13,7 @@ using System.Drawing.Drawing2D;
 namespace PelvoTo
 {
     /// <summary>
-    /// Interaction logic for Etiket32Window.xaml
+    /// Interaction logic for etiket32Window.xaml
     /// </summary>
     public partial class etiket32Window : Window
     {
