@@ -479,7 +479,7 @@ namespace PelvoTo
         private void FillMod(int ModIndeks, int m3Indeks, int m2Indeks, int m1Indeks)
         {
             lvDip.Items.MoveCurrentToPosition(ModIndeks);
-            Hucre hulvDip = (Hucre)lvDip.Items.CurrentItem;
+            Hucre huMod = (Hucre)lvDip.Items.CurrentItem;
 
             lvDipGecikme.Items.MoveCurrentToPosition(m3Indeks);
             Hucre hum3 = (Hucre)lvDipGecikme.Items.CurrentItem;
@@ -492,35 +492,35 @@ namespace PelvoTo
 
             if (hum3.Bayrak == false && hum2.Bayrak == false && hum1.Bayrak == false)
             {
-                hulvDip.Deger = "000";
+                huMod.Deger = "000";
             }
             if (hum3.Bayrak == false && hum2.Bayrak == false && hum1.Bayrak == true)
             {
-                hulvDip.Deger = "001";
+                huMod.Deger = "001";
             }
             if (hum3.Bayrak == false && hum2.Bayrak == true && hum1.Bayrak == false)
             {
-                hulvDip.Deger = "010";
+                huMod.Deger = "010";
             }
             if (hum3.Bayrak == false && hum2.Bayrak == true && hum1.Bayrak == true)
             {
-                hulvDip.Deger = "011";
+                huMod.Deger = "011";
             }
             if (hum3.Bayrak == true && hum2.Bayrak == false && hum1.Bayrak == false)
             {
-                hulvDip.Deger = "100";
+                huMod.Deger = "100";
             }
             if (hum3.Bayrak == true && hum2.Bayrak == false && hum1.Bayrak == true)
             {
-                hulvDip.Deger = "101";
+                huMod.Deger = "101";
             }
             if (hum3.Bayrak == true && hum2.Bayrak == true && hum1.Bayrak == false)
             {
-                hulvDip.Deger = "110";
+                huMod.Deger = "110";
             }
             if (hum3.Bayrak == true && hum2.Bayrak == true && hum1.Bayrak == true)
             {
-                hulvDip.Deger = "111";
+                huMod.Deger = "111";
             }
         }
 
