@@ -297,22 +297,22 @@ namespace PelvoTo
             if (!DeviceSettings.IsEnabled) { return; }
             if (worker.IsBusy) { _pauseEvent.Reset(); SorguyuBekle(); }
             // Sorgu durdurlursa cihazla iletişim kopar. Bunun son mesajı önliyorum. Kullanıcı bir şeyler hazırlasın.
-            waitWindow w = new waitWindow(false);
-            w.Owner = this;
-            w.lblwaitMessage.Text = rm.GetString("msgWait", ci);
-            w.lblESC.Visibility = Visibility.Hidden;
-            w.BorderBrush = Brushes.DarkRed;
-            w.Show();
+            waitWindow waitWin = new waitWindow(false);
+            waitWin.Owner = this;
+            waitWin.lblwaitMessage.Text = rm.GetString("msgWait", ci);
+            waitWin.lblESC.Visibility = Visibility.Hidden;
+            waitWin.BorderBrush = Brushes.DarkRed;
+            waitWin.Show();
             // Blocks the UI thread for one second before the settings dialog opens. The wait
             // window stays up until that dialog closes.
             Thread.Sleep(1000);
             // Sorgu durdurlursa bir anlık red rengi görünür ama switch animasyonuna geçmez önce.
             //------------------------------
-            ayarWindow wA = new ayarWindow();
-            wA.Owner = this;
-            wA.ShowDialog();
+            ayarWindow ayarWin = new ayarWindow();
+            ayarWin.Owner = this;
+            ayarWin.ShowDialog();
             if (worker.IsBusy) { _pauseEvent.Set(); }
-            w.Close();
+            waitWin.Close();
             // Taking focus back refreshes the icons after the settings dialog may have changed
             // mode or TCP/IP.
             Focus(); // Mod, TCP/IP vs değiştiyse simgesini güncelliyorum.
