@@ -625,7 +625,7 @@ namespace PelvoTo
                 }
             }
         }
-        public void OpenCnnTCP(bool versiyonSorgula = false, bool sessizMi = false, waitWindow w = null)
+        public void OpenCnnTCP(bool versiyonSorgula = false, bool sessizMi = false, waitWindow waitWin = null)
         {
             try
             {
@@ -647,7 +647,7 @@ namespace PelvoTo
             {
                 // On failure the wait window is closed and the connection settings dialog always
                 // opens. sessizMi only suppresses the alert.
-                if (w != null) { w.Close(); }
+                if (waitWin != null) { waitWin.Close(); }
                 if (!sessizMi) { Metodlar.AlertGoster(rm.GetString("msgTCPBaglantiHata", ci), Brushes.DarkRed, this); }
                 cnnWindow con = new cnnWindow { Owner = this };
                 con.ShowDialog();
