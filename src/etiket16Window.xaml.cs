@@ -757,8 +757,8 @@ namespace PelvoTo
             var satirAraligi = 60f;
 
             var etiketGenislik = 195.2f;
-            var sayfaGenislik = 398f; //page width
-            var sayfaYukseklik = 580f; //page height
+            var yatayEtiketAraligi = 398f;
+            var dikeyEtiketAraligi = 580f;
             var ortaCizgiYukseklik = 8f; //ortadaki çizginin padding' ini temsil ediyor
             var cerceveYukselteX = 3f;
             var cerceveYukselteY = 15f;
@@ -794,15 +794,15 @@ namespace PelvoTo
                         // These are the corners of a trapezoid tab on the top edge of the outline.
                         // It is 80 wide at its base, 60 at its top and 15 high. For j = 0 the base
                         // runs from x 154.2 to 234.2.
-                        PointF point1 = new PointF(j * sayfaGenislik + bendSize - cerceveYukselteX +(etiketGenislik-40), i * sayfaYukseklik + cerceveYukselteY);
-                        PointF point2 = new PointF(j * sayfaGenislik + bendSize - cerceveYukselteX + (etiketGenislik-30), i * sayfaYukseklik);
-                        PointF point3 = new PointF(j * sayfaGenislik + bendSize - cerceveYukselteX + (etiketGenislik+30), i * sayfaYukseklik);
-                        PointF point4 = new PointF(j * sayfaGenislik + bendSize - cerceveYukselteX + (etiketGenislik+40), i * sayfaYukseklik+ cerceveYukselteY);
+                        PointF point1 = new PointF(j * yatayEtiketAraligi + bendSize - cerceveYukselteX +(etiketGenislik-40), i * dikeyEtiketAraligi + cerceveYukselteY);
+                        PointF point2 = new PointF(j * yatayEtiketAraligi + bendSize - cerceveYukselteX + (etiketGenislik-30), i * dikeyEtiketAraligi);
+                        PointF point3 = new PointF(j * yatayEtiketAraligi + bendSize - cerceveYukselteX + (etiketGenislik+30), i * dikeyEtiketAraligi);
+                        PointF point4 = new PointF(j * yatayEtiketAraligi + bendSize - cerceveYukselteX + (etiketGenislik+40), i * dikeyEtiketAraligi+ cerceveYukselteY);
 
                         // For cell (0,0) the outline starts at (-1, 15) and is 396.4 wide and 532
                         // high. Its bottom at 547 sits just below the end of the middle rule at
                         // 544. DrawRoundedRectangle then insets it by the pen width.
-                        RectangleF rect = new RectangleF(j * sayfaGenislik + bendSize - cerceveYukselteX, i * sayfaYukseklik+cerceveYukselteY, 2 * etiketGenislik + (2*cerceveYukselteX), 8 * satirAraligi+ ilkSatir- cerceveYukselteY+cerceveYukselteX- ortaCizgiYukseklik);
+                        RectangleF rect = new RectangleF(j * yatayEtiketAraligi + bendSize - cerceveYukselteX, i * dikeyEtiketAraligi+cerceveYukselteY, 2 * etiketGenislik + (2*cerceveYukselteX), 8 * satirAraligi+ ilkSatir- cerceveYukselteY+cerceveYukselteX- ortaCizgiYukseklik);
                         DrawRoundedRectangle(g, rect, 20, blackPen);
 
 
@@ -819,50 +819,50 @@ namespace PelvoTo
                             // Draws eight horizontal rules at y 72, 132, … 492 within the cell,
                             // one above each text row.
                             g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black),
-                                        j * sayfaGenislik + bendSize,
-                                        i * sayfaYukseklik + k * satirAraligi + ilkSatir,
-                                        j * sayfaGenislik + 2 * etiketGenislik + bendSize,
-                                        i * sayfaYukseklik + k * satirAraligi + ilkSatir);
+                                        j * yatayEtiketAraligi + bendSize,
+                                        i * dikeyEtiketAraligi + k * satirAraligi + ilkSatir,
+                                        j * yatayEtiketAraligi + 2 * etiketGenislik + bendSize,
+                                        i * dikeyEtiketAraligi + k * satirAraligi + ilkSatir);
                         }
 
                         // The middle rule sits at x 197.2 of the cell and runs from y 72 down to
                         // 544. It stops ortaCizgiYukseklik short of 552.
                         g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black),
-                                    j * sayfaGenislik + etiketGenislik + bendSize,
-                                    i * sayfaYukseklik + ilkSatir,
-                                    j * sayfaGenislik + etiketGenislik + bendSize,
-                                    i * sayfaYukseklik + 8 * satirAraligi + ilkSatir - ortaCizgiYukseklik);
+                                    j * yatayEtiketAraligi + etiketGenislik + bendSize,
+                                    i * dikeyEtiketAraligi + ilkSatir,
+                                    j * yatayEtiketAraligi + etiketGenislik + bendSize,
+                                    i * dikeyEtiketAraligi + 8 * satirAraligi + ilkSatir - ortaCizgiYukseklik);
 
 
                         // Field k goes to column k % 2 and row k / 2. Example: index 5 in cell i =
                         // 0, j = 1 with zero offsets lands at x 398 + 195.2 + 2 + 32 = 627.2, y 72
                         // + 8 + 120 = 200. The slider offsets move only the text, not the
                         // outlines.
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 1], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 1], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin);
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 2], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (1 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 3], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (1 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 2], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (1 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 3], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (1 * satirAraligi));
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 4], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (2 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 5], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (2 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 4], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (2 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 5], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (2 * satirAraligi));
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 6], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (3 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 7], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (3 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 6], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (3 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 7], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (3 * satirAraligi));
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 8], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (4 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 9], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (4 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 8], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (4 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 9], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (4 * satirAraligi));
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 10], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (5 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 11], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (5 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 10], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (5 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 11], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (5 * satirAraligi));
 
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 12], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (6 * satirAraligi));
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 13], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (6 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 12], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (6 * satirAraligi));
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 13], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (6 * satirAraligi));
 
                         // The last row is raised by half of ortaCizgiYukseklik, which is 4 units,
                         // because the middle rule ends 8 units early.
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 14], drawFont, drawBrush, j * sayfaGenislik + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (7 * satirAraligi) - ortaCizgiYukseklik/2);
-                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 15], drawFont, drawBrush, j * sayfaGenislik + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * sayfaYukseklik + ilkSatir + etiketUstMargin + (7 * satirAraligi) -ortaCizgiYukseklik/2);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 14], drawFont, drawBrush, j * yatayEtiketAraligi + (0 * etiketGenislik) + bendSize + etiketSolMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (7 * satirAraligi) - ortaCizgiYukseklik/2);
+                        g.DrawString(mWin.EtiketArray[tempEtiketYazdirmaMiktariIndex * 16 + 15], drawFont, drawBrush, j * yatayEtiketAraligi + (1 * etiketGenislik) + bendSize + etiketOrtaMargin, i * dikeyEtiketAraligi + ilkSatir + etiketUstMargin + (7 * satirAraligi) -ortaCizgiYukseklik/2);
 
                         // Each filled cell uses one copy of the current template. Example: counts
                         // 3,0,2,0 give page one T1,T1,T1,T3 and page two T3 followed by three
