@@ -671,10 +671,10 @@ namespace PelvoTo
                         // wide at the top.
                         PointF[] points =
                         {
-                             new PointF((float)j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi - 40), +(float)z * dikeyEtiketAraligi + ucgenYuksekligi),//üst sol
-                             new PointF((float)j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi - 30), (float)z * dikeyEtiketAraligi),//ortadaki ilk
-                             new PointF((float)j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi + 30), (float)z * dikeyEtiketAraligi),//ortadaki ikici
-                             new PointF((float)j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi + 40), +(float)z * dikeyEtiketAraligi + ucgenYuksekligi)//üst sag
+                             new PointF(j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi - 40), +z * dikeyEtiketAraligi + ucgenYuksekligi),//üst sol
+                             new PointF(j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi - 30), z * dikeyEtiketAraligi),//ortadaki ilk
+                             new PointF(j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi + 30), z * dikeyEtiketAraligi),//ortadaki ikici
+                             new PointF(j * yatayEtiketAraligi + solKenar - cerceveTasmasi + (1.5f * sutunAraligi + 40), +z * dikeyEtiketAraligi + ucgenYuksekligi)//üst sag
 
                         };
                         #endregion
