@@ -897,7 +897,7 @@ namespace PelvoTo
                 this.Hide();
         }
 
-        private void lbllog_MouseDown(object sender, MouseButtonEventArgs e)
+        private void lblLoglar_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // DragMove works only while the left button is down, and any other press is marked
             // handled instead. The window has no title bar, so this label is the drag handle.
