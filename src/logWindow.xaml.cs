@@ -947,10 +947,10 @@ namespace PelvoTo
                 }
 
                 //Eğer rom turunu tamamlamışsa
-                for (Int32 LogDongu1 = baslangic2; LogDongu1 > bitis2; LogDongu1--)
+                for (Int32 LogDongu = baslangic2; LogDongu > bitis2; LogDongu--)
                 {
                     orderID -= 1;
-                    if (mWin.rwd.ReadBCD(AdresGetir(LogDongu1), LOG_DATA_BOYUTU))
+                    if (mWin.rwd.ReadBCD(AdresGetir(LogDongu), LOG_DATA_BOYUTU))
                     {
                         FillLoglar(siraNo2, orderID, items);
                     }
