@@ -760,9 +760,9 @@ namespace PelvoTo
             {
                 // Rates are tried fastest first. Each rate gets its own third argument for Open,
                 // larger for slower rates, matching the numbers noted in the list above.
-                foreach (int i in arrBaud)
+                foreach (int baudRate in arrBaud)
                 {
-                    switch (i)
+                    switch (baudRate)
                     {
                         case 1200:
                             timeOut = 200;
@@ -786,7 +786,7 @@ namespace PelvoTo
                             timeOut = 10;
                             break;
                     }
-                    modBusDevice.Open(port, i, timeOut);
+                    modBusDevice.Open(port, baudRate, timeOut);
                     // Addresses 1 to 247 are the Modbus unicast range. The byte j can still reach
                     // 248 to end the loop, because a byte goes up to 255.
                     for (byte j = 1; j <= 247; j++)
@@ -797,7 +797,7 @@ namespace PelvoTo
                         if (modBusDevice.SendFc3_DefaultSettings(j, 0, 2, ref buffer))
                         {
                             modBusDevice.sp.Close();
-                            tempBaudRate = i;
+                            tempBaudRate = baudRate;
                             tempSlaveID = j;
                             return;
                         }
