@@ -169,9 +169,9 @@ namespace PelvoTo
         {
             if (lstModel.SelectedItem != null)
             {
-                listboxItem item1 = (listboxItem)lstModel.SelectedItem;
+                listboxItem item = (listboxItem)lstModel.SelectedItem;
 
-                if (item1.Key != Data.CnnSettings.deviceModel)
+                if (item.Key != Data.CnnSettings.deviceModel)
                 {
                     // The flag is set only here and in SaveDataModel. Liste_Degisti clears it
                     // after enabling the buttons.
@@ -182,14 +182,14 @@ namespace PelvoTo
 
         void Liste_Degisti(object sender, SelectionChangedEventArgs e)
         {
-            string klasor = "";
+            string model = "";
             var liste = (ListBox)sender;
             if (liste.SelectedItem != null)
             {
                 listboxItem item = (listboxItem)this.lstModel.SelectedItem;
-                klasor = item.Key;
+                model = item.Key;
             }
-            this.ImageDevice.Source = new BitmapImage(new Uri(@"/PelvoTo;component/images/model/" + klasor + ".jpg", UriKind.Relative));
+            this.ImageDevice.Source = new BitmapImage(new Uri(@"/PelvoTo;component/images/model/" + model + ".jpg", UriKind.Relative));
 
             ChangeCheck();
 
